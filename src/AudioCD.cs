@@ -515,7 +515,7 @@ namespace Take_Covers {
             if (e.Button == MouseButtons.Left) {
                 var MDI = (MdiParent as MDIParent);
                 var panel = sender as FlicklessPanel;
-                if (MDI.NowCreate == MDIParent.CreateEnum.None) {
+                if (MDI.NowCreate == Share.CreateEnum.None) {
                     if (panel.tokenRD.Bounds.Contains(e.Location) && panel.highlight) {
                         panel.resize = FlicklessPanel.ResizeEnum.RD;
                         panel.highlight = false;

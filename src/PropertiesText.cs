@@ -725,7 +725,7 @@ namespace Take_Covers {
 
 		private void OK_Click(object sender, EventArgs e) {
 			if (change || change2) {
-				((parent as MDIParent).SaveModify(label));
+				(parent as MDIParent).SaveModify(label);
 				// Any text other than "Standard" maps to Full.
 				if (StyleCombo.Text == "Standard")
 					label.Style = TKControl.StyleEnum.Standard;

@@ -66,7 +66,7 @@ namespace Take_Covers
             // Height.
             this.Font = FontResize(g, Width, Height);
 			g.FillRectangle(backBrush, Left, Top, Width, Height);
-            if (this.Style == AbstractStyle.Horizontal)
+            if (this.Style == TKControl.StyleEnum.Standard)
             {
                 g.DrawString(this._text, this.Font, foreBrush, new RectangleF(Left, Top, Width, Height),stringFormat);
             }
@@ -96,7 +96,7 @@ namespace Take_Covers
             SizeF size = new SizeF(this.OriginalW * w, this.OriginalH * h);
             g.FillRectangle(backBrush, loc.X, loc.Y, size.Width, size.Height);
             Font nfont = this.FontResize(g, size.Width, size.Height);
-            if (this.Style == AbstractStyle.Horizontal)
+            if (this.Style == TKControl.StyleEnum.Standard)
             {
                 g.DrawString(this._text, nfont, foreBrush, new RectangleF(loc.X,loc.Y,size.Width,size.Height),stringFormat);
             }

@@ -96,7 +96,7 @@ namespace Take_Covers
 			System.Drawing.Font tempFont = FontResize(g, pSize.Width, pSize.Height);
 			g.FillRectangle(backBrush, pLocation.X, pLocation.Y, pSize.Width, pSize.Height);
 			g.RotateTransform(90);
-			if (Style == TKStyle.TK_LINE)
+			if (Style == TKControl.StyleEnum.Standard)
 				{
 					// After a 90-degree rotation, screen point (X, Y) maps to (Y, -X), so the
 					// box's top-left becomes (Y, -X - Width) with width and height swapped.
@@ -134,7 +134,7 @@ namespace Take_Covers
 			Font = FontResize(g, this.Width, this.Height);
 			g.FillRectangle(backBrush, new RectangleF(Left, Top, Width, Height));
 			g.RotateTransform(90);
-			if (Style == TKStyle.TK_LINE)
+			if (Style == TKControl.StyleEnum.Standard)
 			{
 				g.DrawString(Text,Font,foreBrush,
 					new RectangleF(this.Top, (0-this.Width)-this.Left, this.Height, this.Width), stringFormat);

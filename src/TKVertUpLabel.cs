@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Util;
 
 namespace Take_Covers {
 	internal class TKVertUpLabel : TKAbstractLabel {
@@ -75,7 +74,7 @@ namespace Take_Covers {
 				// starts at -Height - Top and its width and height are swapped.
 				g.RotateTransform(-90);
 				g.FillRectangle(backBrush, new RectangleF(-size.Height - point.Y, point.X, size.Height, size.Width));
-				if (Style == Styles.Normal)
+				if (Style == TKControl.StyleEnum.Standard)
 					g.DrawString(Text, font, foreBrush, new RectangleF(-size.Height - point.Y, point.X, size.Height, size.Width), stringFormat);
 				else {
 					SmoothingMode s = g.SmoothingMode;
@@ -104,7 +103,7 @@ namespace Take_Covers {
 			Font = FontResize(g, Width, Height);
 			g.RotateTransform(-90);
 			g.FillRectangle(backBrush, new RectangleF(-Height - Top, Left, Height, Width));
-			if (Style == Styles.Normal)
+			if (Style == TKControl.StyleEnum.Standard)
 				g.DrawString(Text, Font, foreBrush, new RectangleF(-Height - Top, Left, Height, Width), stringFormat);
 			else {
 				SmoothingMode s = g.SmoothingMode;
