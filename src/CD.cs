@@ -633,7 +633,7 @@ namespace Take_Covers
             dOuter.AddRectangle(new RectangleF(FrontX, FrontY, FrontWidth, FrontHeight));
             // Xor with an infinite region leaves everything outside the part, which gets the
             // surround brush so layers past the edge are covered.
-            region.Xor(dOuter);
+            region.Xor(dOuter.GetBounds());
             e.Graphics.FillRegion(BackBrush2, region);
             // HighQuality offset is used only for the outline rectangle, then the user's setting
             // is restored.
@@ -670,7 +670,7 @@ namespace Take_Covers
             dOuter.Reset();
             region.MakeInfinite();
             dOuter.AddRectangle(new RectangleF(BookletX, BookletY, BookletWidth, BookletHeight));
-            region.Xor(dOuter);
+            region.Xor(dOuter.GetBounds());
             e.Graphics.FillRegion(BackBrush2, region);
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
             e.Graphics.DrawRectangle(CoverPen, BookletX, BookletY, BookletWidth, BookletHeight);
@@ -716,7 +716,7 @@ namespace Take_Covers
             dOuter.Reset();
             region.MakeInfinite();
             dOuter.AddRectangle(new RectangleF(BackX, BackY, BackWidth, BackHeight));
-            region.Xor(dOuter);
+            region.Xor(dOuter.GetBounds());
             e.Graphics.FillRegion(BackBrush2, region);
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
             e.Graphics.DrawRectangle(CoverPen, BackX, BackY, BackWidth, BackHeight);

@@ -478,7 +478,7 @@ namespace Take_Covers
             dOuter.Reset();
             region.MakeInfinite();
             dOuter.AddRectangle(new RectangleF(FrontX, FrontY, FrontWidth, FrontHeight));
-            region.Xor(dOuter); //first, exclude parent graphics
+            region.Xor(dOuter.GetBounds()); //first, exclude parent graphics
             e.Graphics.FillRegion(BackBrush2, region);
             // HighQuality pixel offset is used only for the outline and spine lines, then the
             // shared setting is restored.
@@ -521,7 +521,7 @@ namespace Take_Covers
             dOuter.Reset();
             region.MakeInfinite();
             dOuter.AddRectangle(new RectangleF(BookletX, BookletY, BookletWidth, BookletHeight));
-            region.Xor(dOuter); //first, exclude parent graphics
+            region.Xor(dOuter.GetBounds()); //first, exclude parent graphics
             e.Graphics.FillRegion(BackBrush2, region);
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
             e.Graphics.DrawRectangle(CoverPen, BookletX, BookletY, BookletWidth, BookletHeight);
