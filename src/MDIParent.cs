@@ -65,7 +65,7 @@ namespace Take_Covers {
         /// as a new untitled cover.
         /// </summary>
         internal AudioCD NewFromTemplate(New dialog) {
-            string path = Path.Combine(Path.GetDirectoryName(typeof(MDIParent).Assembly.Location), "Templates", dialog.template);
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", dialog.template);
             if (!File.Exists(path)) {
                 MessageBox.Show("Sorry, the template " + dialog.template + " is missing.", "Take Covers", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
@@ -77,7 +77,46 @@ namespace Take_Covers {
             cover.Text = "Untitled" + untitled;
             cover.FileName = "";
             ShowCover(cover);
+            if (!dialog.blank) {
+                if (dialog.DataEnum == Share.DataEnum.Audio)
+                    new NewAudio2(this).ShowDialog();
+                else
+                    FillFileLists(cover);
+            }
             return cover;
+        }
+        /// <summary>
+        /// Fills each file list of the cover from the disc in the first ready CD drive: a row per
+        /// folder (its name, "Folder", "") and per file (its name, its extension, its size in KB).
+        /// </summary>
+        private void FillFileLists(AudioCD cover) {
+            var disc = new DiscData();
+            disc.UpdateCDDrives();
+            string info = null;
+            foreach (string drive in disc.GetDriveLetters()) {
+                if (disc.IsDriveReady(drive)) {
+                    info = disc.GetDriveInfo(drive);
+                    break;
+                }
+            }
+            if (info == null) {
+                status = "Sorry, there is no disc in a CD drive: the file list stays empty.";
+                return;
+            }
+            foreach (Control con in cover.Controls) {
+                var panel = con as FlicklessPanel;
+                if (panel == null)
+                    continue;
+                foreach (TKControl layer in panel.layers) {
+                    var list = layer as TKFileList;
+                    if (list == null)
+                        continue;
+                    foreach (string dir in disc.GetDirs(info))
+                        list.Add(Path.GetFileName(dir), "Folder", "");
+                    foreach (string file in disc.GetFiles(info))
+                        list.Add(Path.GetFileName(file), Path.GetExtension(file), (new FileInfo(file).Length / 1024) + " KB");
+                }
+            }
         }
         private void Open_Click(object sender, EventArgs e) {
             using (var dialog = new OpenFileDialog()) {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Drawing2D;
 using System.IO;
-using System.Windows.Forms;
 
 namespace Take_Covers {
     /// <summary>
@@ -19,7 +18,7 @@ namespace Take_Covers {
         public static bool IsPreview;
         /// <summary>The smallest width and height of an object, in pixels.</summary>
         public static int Min = 5;
-        public static string help = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Take Covers.chm");
+        public static string help = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Take Covers.chm");
 
         public static CompositingQuality compQuality = CompositingQuality.HighQuality;
         public static PixelOffsetMode pixOffset = PixelOffsetMode.HighQuality;

@@ -52,12 +52,12 @@ namespace TakeCovers.Tests {
 
         Control Find(string name) => dlg.Controls.Find(name, true)[0];
 
-        // Clicks Get From CD; the first other window that opens meanwhile goes to answer (by
+        // Clicks Get From CD; the first modal window that opens meanwhile goes to answer (by
         // default it is closed, so an unexpected message cannot block the test).
         void GetFromCD(Action<Form> answer = null) {
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate {
-                Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dlg);
+                Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 if (other == null) return;
                 timer.Stop();
                 (answer ?? (f => f.Close()))(other);
