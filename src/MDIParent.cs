@@ -65,7 +65,7 @@ namespace Take_Covers {
         /// as a new untitled cover.
         /// </summary>
         internal AudioCD NewFromTemplate(New dialog) {
-            string path = Path.Combine(Path.GetDirectoryName(typeof(MDIParent).Assembly.Location), "Templates", dialog.template);
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", dialog.template);
             if (!File.Exists(path)) {
                 MessageBox.Show("Sorry, the template " + dialog.template + " is missing.", "Take Covers", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
@@ -132,6 +132,7 @@ namespace Take_Covers {
         private void ShowCover(AudioCD cover) {
             cover.MdiParent = this;
             cover.Closing += new CancelEventHandler(Cover_Closing);
+            cover.TextChanged += new EventHandler(Cover_TextChanged);
             cover.Show();
             SystemStripRedraw();
         }
@@ -143,6 +144,18 @@ namespace Take_Covers {
             var cover = sender as AudioCD;
             if (cover.modify && cover != ActiveMdiChild)
                 cover.Activate();
+        }
+        /// <summary>
+        /// Mono repaints an MDI child's title bar only when the child moves or resizes, so a new
+        /// caption (the " *" of a change, the name after Save As) shows by moving the cover one
+        /// pixel and back.
+        /// </summary>
+        private void Cover_TextChanged(object sender, EventArgs e) {
+            var cover = sender as Form;
+            if (cover.WindowState == FormWindowState.Normal) {
+                cover.Left++;
+                cover.Left--;
+            }
         }
         private void Save_Click(object sender, EventArgs e) {
             Save();
@@ -516,6 +529,16 @@ namespace Take_Covers {
         }
         #endregion
         #region FONT BAR
+        /// <summary>
+        /// While the font bar's text box or font name has the focus, Delete and the Ctrl editing
+        /// keys edit the text there instead of running the Edit menu on the cover.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+            if ((TextBox.Focused || FontCombo.Focused) && (keyData == Keys.Delete || keyData == (Keys.Control | Keys.X)
+                || keyData == (Keys.Control | Keys.C) || keyData == (Keys.Control | Keys.V) || keyData == (Keys.Control | Keys.Z)))
+                return false;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
         private void FontBar_CheckedChanged(object sender, EventArgs e) {
             toolStrip2.Visible = fontBarMenu.Checked;
         }

@@ -1,0 +1,190 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Take_Covers;
+using Xunit;
+
+// The window tests answer modal dialogs by looking through Application.OpenForms, so test
+// classes must not open windows at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TakeCovers.Tests {
+    public class MainWindowTests {
+        // The main window shown with a copy of an audio template given as the start argument.
+        static MDIParent Window(out CD cd) {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tct");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", "CDaudioClassicC.tct"), file);
+            var mdi = new MDIParent(file);
+            mdi.Show();
+            cd = (CD)mdi.ActiveMdiChild;
+            return mdi;
+        }
+
+        static void Click(MDIParent mdi, string menu, string item) {
+            var top = (ToolStripMenuItem)mdi.MainMenuStrip.Items[menu];
+            top.DropDownItems[item].PerformClick();
+        }
+
+        // Answers the next modal dialog that matches, from inside its own message loop.
+        static void Answer(Func<Form, bool> which, Action<Form> answer) {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => {
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(which);
+                if (f == null || !f.Visible) return;
+                timer.Stop();
+                answer(f);
+            };
+            timer.Start();
+        }
+
+        // A file given at start opens with its name as the caption; a change marks it, Save
+        // writes it to that file and File > Open reads the change back.
+        [Fact]
+        public void StartArgumentOpensAndSaveWritesTheFileBack() {
+            CD cd;
+            var mdi = Window(out cd);
+            Assert.Equal(Path.GetFileName(cd.FileName), cd.Text);
+            Assert.Equal(3, cd.panelFront.layers.Count);
+            cd.ShowHightlight(cd.panelFront, 1);
+            cd.TextChange("Album");
+            Assert.EndsWith(" *", cd.Text);
+
+            Assert.True(mdi.Save());
+            Assert.Equal(Path.GetFileName(cd.FileName), cd.Text);
+            var again = (CD)mdi.OpenFile(cd.FileName);
+            Assert.Equal("Album", again.panelFront.layers[1].Text);
+            Assert.Equal(2, mdi.MdiChildren.Length);
+            mdi.Dispose();
+        }
+
+        // File > New's template opens untitled; Save then asks for a name, and cancelling that
+        // dialog is a failed save (the close prompt keeps the cover open on it).
+        [Fact]
+        public void UntitledCoverSaveIsFalseWhenTheNameIsCancelled() {
+            var mdi = new MDIParent("");
+            mdi.Show();
+            var cover = mdi.NewFromTemplate(new New { template = "DVDblank.tct" });
+            Assert.IsType<DVD>(cover);
+            Assert.Equal("", cover.FileName);
+            Assert.StartsWith("Untitled", cover.Text);
+            Answer(f => f.GetType().Assembly == typeof(Form).Assembly, f => f.Close());
+            Assert.False(mdi.Save());
+            Assert.Equal("", cover.FileName);
+            mdi.Dispose();
+        }
+
+        // Copy keeps the layer apart from the cover: cut removes it, and it pastes twice into
+        // another part; Undo takes the last paste back; Delete removes the selection.
+        [Fact]
+        public void CutPastesIntoAnotherPartAndUndoTakesItBack() {
+            CD cd;
+            var mdi = Window(out cd);
+            cd.ShowHightlight(cd.panelFront, 1);
+            var label = cd.panelFront.layers[1];
+            mdi.Cut();
+            Assert.DoesNotContain(label, cd.panelFront.layers);
+
+            var disc = cd.panelDisc.layers;
+            int n = disc.Count;
+            cd.ActivePanel = AudioCD.PanelEnum.Disc;
+            Click(mdi, "editMenu", "pasteMenu");
+            Click(mdi, "editMenu", "pasteMenu");
+            Assert.Equal(n + 2, disc.Count);
+            Assert.Equal("<Title>", disc[n].Text);
+            Assert.Equal("<Title>", disc[n + 1].Text);
+            Assert.NotSame(disc[n], disc[n + 1]);
+
+            Click(mdi, "editMenu", "undoMenu");
+            Assert.Equal(n + 1, disc.Count);
+            cd.ShowHightlight(cd.panelDisc, n);
+            Click(mdi, "editMenu", "deleteMenu");
+            Assert.Equal(n, disc.Count);
+            mdi.Dispose();
+        }
+
+        // AudioCD.ZOrder leaves the bounds to the window: up from the top and down from the
+        // bottom change nothing, while to back and to front move the layer to either end.
+        [Fact]
+        public void ZOrderStaysInsideTheLayers() {
+            CD cd;
+            var mdi = Window(out cd);
+            var layers = cd.panelFront.layers;
+            var top = layers[2];
+            cd.ShowHightlight(cd.panelFront, 2);
+            mdi.Up();
+            Assert.Same(top, layers[2]);
+            mdi.ToBack();
+            Assert.Same(top, layers[0]);
+            mdi.Down();
+            Assert.Same(top, layers[0]);
+            mdi.ToFront();
+            Assert.Same(top, layers[2]);
+            mdi.Dispose();
+        }
+
+        // Bold follows the selected label's own style: a bold label loses it, then gets it back;
+        // with nothing selected the button changes nothing.
+        [Fact]
+        public void BoldTogglesTheSelectedLabel() {
+            CD cd;
+            var mdi = Window(out cd);
+            var title = cd.panelFront.layers[1];
+            Assert.True(title.Font.Bold);
+            cd.ShowHightlight(cd.panelFront, 1);
+            mdi.BoldButton_Click(null, null);
+            Assert.False(title.Font.Bold);
+            mdi.BoldButton_Click(null, null);
+            Assert.True(title.Font.Bold);
+            cd.SelectNone();
+            mdi.BoldButton_Click(null, null);
+            Assert.True(title.Font.Bold);
+            mdi.Dispose();
+        }
+
+        // Properties of a label open PropertiesText; its OK records the undo step through the
+        // window, so Undo brings the old text back.
+        [Fact]
+        public void LabelPropertiesChangeTheLabelAndUndoRestoresIt() {
+            CD cd;
+            var mdi = Window(out cd);
+            cd.ShowHightlight(cd.panelFront, 1);
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Answer(f => f is PropertiesText, f => {
+                ((TextBox)typeof(PropertiesText).GetField("textBox", flags).GetValue(f)).Text = "Songs";
+                typeof(PropertiesText).GetMethod("OK_Click", flags).Invoke(f, new object[] { null, EventArgs.Empty });
+            });
+            mdi.All();
+            Assert.Equal("Songs", cd.panelFront.layers[1].Text);
+            cd.panelFront.Undo();
+            Assert.Equal("<Title>", cd.panelFront.layers[1].Text);
+            mdi.Dispose();
+        }
+
+        // Every job prints the chosen parts again: the CD's four parts take two pages each time,
+        // drawn in millimetres. The document's events are raised as a print controller raises
+        // them (Mono's controllers need an installed printer).
+        [Fact]
+        public void EachPrintJobDrawsAllChosenParts() {
+            CD cd;
+            var mdi = Window(out cd);
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            foreach (int job in new[] { 1, 2 }) {
+                typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(mdi.doc, new object[] { new PrintEventArgs() });
+                int pages = 0;
+                PrintPageEventArgs e;
+                do {
+                    e = new PrintPageEventArgs(Graphics.FromImage(new Bitmap(827, 1169)), Rectangle.Empty, Rectangle.Empty, null);
+                    typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(mdi.doc, new object[] { e });
+                    pages++;
+                } while (e.HasMorePages);
+                Assert.Equal(2, pages);
+                Assert.Equal(GraphicsUnit.Millimeter, e.Graphics.PageUnit);
+            }
+            mdi.Dispose();
+        }
+    }
+}
