@@ -13,10 +13,15 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TakeCovers.Tests {
-    public class MainWindowTests {
+    public class MainWindowTests : IDisposable {
+        readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tct");
+
+        public void Dispose() {
+            File.Delete(file);
+        }
+
         // The main window shown with a copy of an audio template given as the start argument.
-        static MDIParent Window(out CD cd) {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tct");
+        MDIParent Window(out CD cd) {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", "CDaudioClassicC.tct"), file);
             var mdi = new MDIParent(file);
             mdi.Show();
