@@ -282,15 +282,32 @@ namespace Take_Covers {
             var cover = Cover;
             cover.p1 = cover.p2 = cover.p3 = cover.p4 = false;
         }
-        /// <summary>The covers' Print methods draw in millimetres and set HasMorePages themselves.</summary>
+        /// <summary>
+        /// The covers' Print methods draw in millimetres and set HasMorePages themselves. Mono's
+        /// GDI+ ignores a millimetre PageUnit when it fills regions and draws text in a box, and
+        /// its printer graphics measures text only in whole page units, which the labels' font
+        /// fitting needs; so the page is drawn in millimetres on a bitmap at the printer's
+        /// resolution, and the bitmap is printed.
+        /// </summary>
         private void doc_PrintPage(object sender, PrintPageEventArgs e) {
-            e.Graphics.PageUnit = GraphicsUnit.Millimeter;
-            if (Share.printCool) {
-                e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-                e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                e.Graphics.CompositingQuality = CompositingQuality.HighQuality;
+            float dpi = e.Graphics.DpiX;
+            using (var page = new Bitmap((int)(e.PageBounds.Width * dpi / 100), (int)(e.PageBounds.Height * dpi / 100))) {
+                page.SetResolution(dpi, dpi);
+                using (var g = Graphics.FromImage(page)) {
+                    g.Clear(Color.White);
+                    g.PageUnit = GraphicsUnit.Pixel;
+                    g.ScaleTransform(dpi / 25.4f, dpi / 25.4f);
+                    if (Share.printCool) {
+                        g.SmoothingMode = SmoothingMode.HighQuality;
+                        g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                        g.CompositingQuality = CompositingQuality.HighQuality;
+                    }
+                    var pe = new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings);
+                    Cover.Print(pe);
+                    e.HasMorePages = pe.HasMorePages;
+                }
+                e.Graphics.DrawImage(page, e.PageBounds);
             }
-            Cover.Print(e);
         }
         #endregion
         #region EDIT

@@ -169,9 +169,9 @@ namespace TakeCovers.Tests {
             mdi.Dispose();
         }
 
-        // Every job prints the chosen parts again: the CD's four parts take two pages each time,
-        // drawn in millimetres. The document's events are raised as a print controller raises
-        // them (Mono's controllers need an installed printer).
+        // Every job prints the chosen parts again: the CD's four parts take two pages each time.
+        // The front prints with its background and its dark red text. The document's events are
+        // raised as a print controller raises them (Mono's controllers need an installed printer).
         [Fact]
         public void EachPrintJobDrawsAllChosenParts() {
             CD cd;
@@ -179,15 +179,24 @@ namespace TakeCovers.Tests {
             var flags = BindingFlags.NonPublic | BindingFlags.Instance;
             foreach (int job in new[] { 1, 2 }) {
                 typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(mdi.doc, new object[] { new PrintEventArgs() });
-                int pages = 0;
+                var pages = new System.Collections.Generic.List<Bitmap>();
                 PrintPageEventArgs e;
                 do {
-                    e = new PrintPageEventArgs(Graphics.FromImage(new Bitmap(827, 1169)), Rectangle.Empty, Rectangle.Empty, null);
+                    pages.Add(new Bitmap(827, 1169));
+                    e = new PrintPageEventArgs(Graphics.FromImage(pages[pages.Count - 1]), Rectangle.Empty, new Rectangle(0, 0, 827, 1169), null);
                     typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(mdi.doc, new object[] { e });
-                    pages++;
                 } while (e.HasMorePages);
-                Assert.Equal(2, pages);
-                Assert.Equal(GraphicsUnit.Millimeter, e.Graphics.PageUnit);
+                Assert.Equal(2, pages.Count);
+                // The front is 121 mm square at 20 mm, 17 mm; a page is 8.27 inches wide.
+                Func<float, int> px = mm => (int)(mm / 25.4f * 100);
+                Assert.Equal(Color.Ivory.ToArgb(), pages[0].GetPixel(px(80), px(120)).ToArgb());
+                int text = 0;
+                for (int x = px(21); x < px(140); x += 2)
+                    for (int y = px(18); y < px(137); y += 2) {
+                        Color c = pages[0].GetPixel(x, y);
+                        if (c.R > 100 && c.G < 60 && c.B < 60) text++;
+                    }
+                Assert.True(text > 50);
             }
             mdi.Dispose();
         }
