@@ -169,6 +169,37 @@ namespace TakeCovers.Tests {
             mdi.Dispose();
         }
 
+        static void Mouse(Control c, string what, int x, int y, MouseButtons button = MouseButtons.Left) {
+            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        // A click with a toolbox tool places a default-size object and resets the toolbox; a
+        // resize drag that leaves it smaller than Share.Min changes nothing and says so.
+        [Fact]
+        public void ToolboxClickCreatesAndATooSmallResizeIsRefused() {
+            CD cd;
+            var mdi = Window(out cd);
+            var p = cd.panelFront;
+            int n = p.layers.Count;
+            var shot = new Bitmap(p.Width, p.Height);
+            p.DrawToBitmap(shot, new Rectangle(0, 0, p.Width, p.Height));
+            mdi.NowCreate = Share.CreateEnum.Rect;
+            Mouse(p, "OnMouseDown", 60, 60);
+            Mouse(p, "OnMouseUp", 60, 60);
+            Assert.Equal(n + 1, p.layers.Count);
+            Assert.IsType<TKRectangle>(p.layers[n]);
+            Assert.Equal(Share.CreateEnum.None, mdi.NowCreate);
+            p.DrawToBitmap(shot, new Rectangle(0, 0, p.Width, p.Height));
+            Rectangle b = p.layers[n].Bounds;
+            Mouse(p, "OnMouseDown", b.Right, b.Bottom);
+            Mouse(p, "OnMouseMove", b.Left + 2, b.Top + 2);
+            Mouse(p, "OnMouseUp", b.Left + 2, b.Top + 2);
+            Assert.Equal(b.Size, p.layers[n].Size);
+            Assert.StartsWith("Sorry, width and height", mdi.status);
+            mdi.Dispose();
+        }
+
         // Every job prints the chosen parts again: the CD's four parts take two pages each time.
         // The front prints with its background and its dark red text. The document's events are
         // raised as a print controller raises them (Mono's controllers need an installed printer).
