@@ -108,7 +108,7 @@ namespace Take_Covers {
             (FindForm() as AudioCD).modify = true;
         }
         /// <summary>A copy of a layer through its type's MyCopy.</summary>
-        private static TKControl Copy(TKControl control) {
+        internal static TKControl Copy(TKControl control) {
             if (control is TKLabel) return (control as TKLabel).MyCopy();
             else if (control is TKVertUpLabel) return (control as TKVertUpLabel).MyCopy();
             else if (control is TKVertDownLabel) return (control as TKVertDownLabel).MyCopy();

@@ -344,16 +344,7 @@ namespace Take_Covers {
             TKControl control = cover.GetActiveControl(out type);
             if (control == null)
                 return;
-            if (control is TKLabel) clipboard = (control as TKLabel).MyCopy();
-            else if (control is TKVertUpLabel) clipboard = (control as TKVertUpLabel).MyCopy();
-            else if (control is TKVertDownLabel) clipboard = (control as TKVertDownLabel).MyCopy();
-            else if (control is TKDownLabel) clipboard = (control as TKDownLabel).MyCopy();
-            else if (control is TKPictureBox) clipboard = (control as TKPictureBox).MyCopy();
-            else if (control is TKAudioList) clipboard = (control as TKAudioList).MyCopy();
-            else if (control is TKFileList) clipboard = (control as TKFileList).MyCopy();
-            else if (control is TKLine) clipboard = (control as TKLine).MyCopy();
-            else if (control is TKRectangle) clipboard = (control as TKRectangle).MyCopy();
-            else if (control is TKEllipse) clipboard = (control as TKEllipse).MyCopy();
+            clipboard = FlicklessPanel.Copy(control);
             ToolboxRedraw();
         }
         public void Cut() {
