@@ -516,6 +516,10 @@ namespace Take_Covers {
                 var MDI = (MdiParent as MDIParent);
                 var panel = sender as FlicklessPanel;
                 if (MDI.NowCreate == Share.CreateEnum.None) {
+                    // The handles belong to the highlighted layer, which a right click, a z-order
+                    // change or a delete may have moved away from the last dragged one.
+                    if (panel.highlight)
+                        panel.DragI = panel.LI;
                     if (panel.tokenRD.Bounds.Contains(e.Location) && panel.highlight) {
                         panel.resize = FlicklessPanel.ResizeEnum.RD;
                         panel.highlight = false;

@@ -200,6 +200,34 @@ namespace TakeCovers.Tests {
             mdi.Dispose();
         }
 
+        // A right click selects a layer without dragging it: the handles then resize that layer,
+        // not the one last created or dragged.
+        [Fact]
+        public void HandlesResizeTheLayerARightClickSelected() {
+            CD cd;
+            var mdi = Window(out cd);
+            var p = cd.panelFront;
+            var shot = new Bitmap(p.Width, p.Height);
+            p.DrawToBitmap(shot, new Rectangle(0, 0, p.Width, p.Height));
+            mdi.NowCreate = Share.CreateEnum.Rect;
+            Mouse(p, "OnMouseDown", 5, 5);
+            Mouse(p, "OnMouseUp", 5, 5);
+            TKControl rect = p.layers[3], label = p.layers[1];
+            Size size = rect.Size;
+            Rectangle b = label.Bounds;
+            Mouse(p, "OnMouseClick", b.Left + 2, b.Top + 2, MouseButtons.Right);
+            cd.menu.Close();
+            Assert.Same(label, p.selected);
+            p.DrawToBitmap(new Bitmap(p.Width, p.Height), new Rectangle(0, 0, p.Width, p.Height));
+            Mouse(p, "OnMouseDown", b.Right, b.Bottom);
+            Mouse(p, "OnMouseMove", b.Right + 20, b.Bottom + 10);
+            Mouse(p, "OnMouseUp", b.Right + 20, b.Bottom + 10);
+            p.DrawToBitmap(shot, new Rectangle(0, 0, p.Width, p.Height));
+            Assert.Equal(size, rect.Size);
+            Assert.Equal(new Size(b.Width + 20, b.Height + 10), p.layers[1].Size);
+            mdi.Dispose();
+        }
+
         // Every job prints the chosen parts again: the CD's four parts take two pages each time.
         // The front prints with its background and its dark red text. The document's events are
         // raised as a print controller raises them (Mono's controllers need an installed printer).
