@@ -88,6 +88,7 @@ namespace Take_Covers {
         /// <summary>
         /// Fills each file list of the cover from the disc in the first ready CD drive: a row per
         /// folder (its name, "Folder", "") and per file (its name, its extension, its size in KB).
+        /// The filled cover is marked changed.
         /// </summary>
         private void FillFileLists(AudioCD cover) {
             var disc = new DiscData();
@@ -117,6 +118,7 @@ namespace Take_Covers {
                         list.Add(Path.GetFileName(file), Path.GetExtension(file), (new FileInfo(file).Length / 1024) + " KB");
                 }
             }
+            cover.modify = true;
         }
         private void Open_Click(object sender, EventArgs e) {
             using (var dialog = new OpenFileDialog()) {

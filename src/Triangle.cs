@@ -3,11 +3,14 @@ using System.Windows.Forms;
 
 namespace Take_Covers {
     /// <summary>
-    /// Marks the current row: a filled triangle pointing right, at the control's own size.
+    /// Marks the current row: a filled triangle pointing right, at the control's own size. It never
+    /// takes the focus, so Tab goes from one row's boxes to the next row's.
     /// </summary>
     public class Triangle : Control {
         public Triangle() {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.Selectable, false);
+            TabStop = false;
         }
         protected override void OnPaint(PaintEventArgs e) {
             base.OnPaint(e);

@@ -74,6 +74,7 @@ namespace TakeCovers.Tests {
             Assert.Equal(".bin", list.type[data]);
             Assert.Equal("3 KB", list.size[data]);
             Assert.Equal("Folder", list.type[list.name.IndexOf("Photos")]);
+            Assert.True(cover.modify);
         }
     }
 }
