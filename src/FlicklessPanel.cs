@@ -57,9 +57,12 @@ namespace Take_Covers {
         }
         /// <summary>
         /// Runs the part's Paint handler, then draws the selection frame with its handles, the
-        /// rectangle of a new object or a resize, and the outline of a move.
+        /// rectangle of a new object or a resize, and the outline of a move. The clip is reset
+        /// first: under Mono, a path filled after MultiplyTransform on a clipped Graphics draws
+        /// nothing (the vertical labels in Full style).
         /// </summary>
         protected override void OnPaint(PaintEventArgs e) {
+            e.Graphics.ResetClip();
             base.OnPaint(e);
             e.Graphics.SmoothingMode = SmoothingMode.None;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.Default;
