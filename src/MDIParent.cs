@@ -262,20 +262,44 @@ namespace Take_Covers {
             using (var dialog = new Print(ref doc, cover)) {
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     doc.PrinterSettings.Copies = Share.copies;
-                    doc.Print();
+                    Upright(doc.Print);
                 }
             }
         }
+        /// <summary>
+        /// Mono's preview leaves its own print controller on the document, so the document's
+        /// controller is put back afterwards for File > Print and the next preview.
+        /// </summary>
         private void Preview_Click(object sender, EventArgs e) {
             if (Cover == null)
                 return;
             Share.IsPreview = true;
+            var controller = doc.PrintController;
             using (var dialog = new PrintPreviewDialog()) {
                 dialog.Document = doc;
                 dialog.Size = new Size(800, 700);
-                dialog.ShowDialog();
+                Upright(() => dialog.ShowDialog());
             }
+            doc.PrintController = controller;
             Share.IsPreview = false;
+        }
+        /// <summary>
+        /// Runs a print or preview job. Mono gives a landscape job a turned printer page but the
+        /// portrait PageBounds, and its preview a portrait page; it also tells CUPS "landscape",
+        /// which turns every page after the first. So a landscape job runs as portrait on a paper
+        /// of the turned size, and the page setup is put back afterwards.
+        /// </summary>
+        private void Upright(Action job) {
+            var page = doc.DefaultPageSettings;
+            PaperSize paper = page.PaperSize;
+            bool landscape = page.Landscape;
+            if (landscape) {
+                page.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+                page.Landscape = false;
+            }
+            job();
+            page.PaperSize = paper;
+            page.Landscape = landscape;
         }
         /// <summary>Every chosen part prints again in each job, the preview's too.</summary>
         private void doc_BeginPrint(object sender, PrintEventArgs e) {

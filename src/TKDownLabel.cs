@@ -114,9 +114,11 @@ namespace Take_Covers
                 // The font family and style come from this.Font, not from the refitted nfont; only
                 // the path stretch sets the printed size.
                 this.path.AddString(this._text, Font.FontFamily, (int)Font.Style, 100, loc, stringFormat);
+                Matrix page = g.Transform;
                 g.MultiplyTransform(new Matrix(this.path.GetBounds(), points));
                 g.FillPath(foreBrush, path);
-                g.Transform = new Matrix();
+                // Puts back the caller's transform (the page's millimetre scale).
+                g.Transform = page;
                 g.SmoothingMode = sm;
             }
 

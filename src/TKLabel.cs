@@ -123,10 +123,11 @@ namespace Take_Covers
 				path = new GraphicsPath();
 				path.AddString(this.Text, font.FontFamily, (int)font.Style,
 					100, point, this.stringFormat);
-				g.Transform = new Matrix(path.GetBounds(), myPoints);
+				Matrix page = g.Transform;
+				g.MultiplyTransform(new Matrix(path.GetBounds(), myPoints));
 				g.FillPath(this.foreBrush, path);
-				// Resets to identity rather than restoring the caller's earlier transform.
-				g.Transform = new Matrix();
+				// Puts back the caller's transform (the page's millimetre scale).
+				g.Transform = page;
 
 				g.SmoothingMode = tempMode;
 			}

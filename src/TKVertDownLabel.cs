@@ -95,6 +95,7 @@ namespace Take_Covers
 
 			System.Drawing.Font tempFont = FontResize(g, pSize.Width, pSize.Height);
 			g.FillRectangle(backBrush, pLocation.X, pLocation.Y, pSize.Width, pSize.Height);
+			Matrix page = g.Transform;
 			g.RotateTransform(90);
 			if (Style == TKControl.StyleEnum.Standard)
 				{
@@ -123,8 +124,9 @@ namespace Take_Covers
 					g.FillPath(foreBrush, path);
 					g.SmoothingMode = oldMode;
 				}
-				// Resets to identity so later drawing on this Graphics is not left rotated.
-				g.Transform = new System.Drawing.Drawing2D.Matrix();
+				// Puts back the caller's transform (the page's millimetre scale), so later drawing on
+				// this Graphics is not left rotated.
+				g.Transform = page;
 			}
 
 		public override void Draw(Graphics g)

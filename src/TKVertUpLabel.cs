@@ -70,6 +70,7 @@ namespace Take_Covers {
 				// OriginalY are scaled by w/BGW and h/BGH.
 				SizeF size = new SizeF(OriginalW * w, OriginalH * h);
 				Font font = FontResize(g, size.Width, size.Height);
+				Matrix page = g.Transform;
 				// After a -90° turn, a screen point (x, y) is drawn at (-y, x). So the rectangle
 				// starts at -Height - Top and its width and height are swapped.
 				g.RotateTransform(-90);
@@ -94,8 +95,8 @@ namespace Take_Covers {
 
 					g.SmoothingMode = s;
 				}
-				// Resets to identity rather than to the caller's previous transform.
-				g.Transform = new Matrix();
+				// Puts back the caller's transform (the page's millimetre scale).
+				g.Transform = page;
 			}
 		}
 

@@ -231,5 +231,30 @@ namespace TakeCovers.Tests {
             }
             mdi.Dispose();
         }
+
+        // A Full-style or vertical label printed first leaves the page in millimetres: the ivory
+        // front rectangle printed after it still covers the front.
+        [Fact]
+        public void LayersAfterFullAndVerticalLabelsKeepTheirMillimetrePlace() {
+            CD cd;
+            var mdi = Window(out cd);
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            foreach (var label in new TKAbstractLabel[] { new TKLabel { Style = TKControl.StyleEnum.Full },
+                new TKDownLabel { Style = TKControl.StyleEnum.Full }, new TKVertUpLabel(), new TKVertDownLabel() }) {
+                label.Text = "Label";
+                label.OriginalW = label.OriginalH = .5f;
+                label.BGW = label.BGH = 121;
+                label.Bounds = cd.panelFront.layers[0].Bounds;
+                cd.panelFront.layers.Insert(0, label);
+                typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(mdi.doc, new object[] { new PrintEventArgs() });
+                var page = new Bitmap(827, 1169);
+                var e = new PrintPageEventArgs(Graphics.FromImage(page), Rectangle.Empty, new Rectangle(0, 0, 827, 1169), null);
+                typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(mdi.doc, new object[] { e });
+                // 135 mm, 130 mm is near the far corner of the front (20 mm, 17 mm, 121 mm square).
+                Assert.Equal(Color.Ivory.ToArgb(), page.GetPixel((int)(135 / 25.4f * 100), (int)(130 / 25.4f * 100)).ToArgb());
+                cd.panelFront.layers.RemoveAt(0);
+            }
+            mdi.Dispose();
+        }
     }
 }
