@@ -218,7 +218,7 @@ namespace TakeCovers.Tests {
             Mouse(p, "OnMouseClick", b.Left + 2, b.Top + 2, MouseButtons.Right);
             cd.menu.Close();
             Assert.Same(label, p.selected);
-            p.DrawToBitmap(new Bitmap(p.Width, p.Height), new Rectangle(0, 0, p.Width, p.Height));
+            p.DrawToBitmap(shot, new Rectangle(0, 0, p.Width, p.Height));
             Mouse(p, "OnMouseDown", b.Right, b.Bottom);
             Mouse(p, "OnMouseMove", b.Right + 20, b.Bottom + 10);
             Mouse(p, "OnMouseUp", b.Right + 20, b.Bottom + 10);
@@ -228,23 +228,29 @@ namespace TakeCovers.Tests {
             mdi.Dispose();
         }
 
+        // One print job on A4 pages at 100 dpi: the document's events are raised as a print
+        // controller raises them (Mono's controllers need an installed printer).
+        static System.Collections.Generic.List<Bitmap> PrintJob(MDIParent mdi) {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(mdi.doc, new object[] { new PrintEventArgs() });
+            var pages = new System.Collections.Generic.List<Bitmap>();
+            PrintPageEventArgs e;
+            do {
+                pages.Add(new Bitmap(827, 1169));
+                e = new PrintPageEventArgs(Graphics.FromImage(pages[pages.Count - 1]), Rectangle.Empty, new Rectangle(0, 0, 827, 1169), null);
+                typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(mdi.doc, new object[] { e });
+            } while (e.HasMorePages);
+            return pages;
+        }
+
         // Every job prints the chosen parts again: the CD's four parts take two pages each time.
-        // The front prints with its background and its dark red text. The document's events are
-        // raised as a print controller raises them (Mono's controllers need an installed printer).
+        // The front prints with its background and its dark red text.
         [Fact]
         public void EachPrintJobDrawsAllChosenParts() {
             CD cd;
             var mdi = Window(out cd);
-            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
             foreach (int job in new[] { 1, 2 }) {
-                typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(mdi.doc, new object[] { new PrintEventArgs() });
-                var pages = new System.Collections.Generic.List<Bitmap>();
-                PrintPageEventArgs e;
-                do {
-                    pages.Add(new Bitmap(827, 1169));
-                    e = new PrintPageEventArgs(Graphics.FromImage(pages[pages.Count - 1]), Rectangle.Empty, new Rectangle(0, 0, 827, 1169), null);
-                    typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(mdi.doc, new object[] { e });
-                } while (e.HasMorePages);
+                var pages = PrintJob(mdi);
                 Assert.Equal(2, pages.Count);
                 // The front is 121 mm square at 20 mm, 17 mm; a page is 8.27 inches wide.
                 Func<float, int> px = mm => (int)(mm / 25.4f * 100);
@@ -266,7 +272,6 @@ namespace TakeCovers.Tests {
         public void LayersAfterFullAndVerticalLabelsKeepTheirMillimetrePlace() {
             CD cd;
             var mdi = Window(out cd);
-            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
             foreach (var label in new TKAbstractLabel[] { new TKLabel { Style = TKControl.StyleEnum.Full },
                 new TKDownLabel { Style = TKControl.StyleEnum.Full }, new TKVertUpLabel(), new TKVertDownLabel() }) {
                 label.Text = "Label";
@@ -274,10 +279,7 @@ namespace TakeCovers.Tests {
                 label.BGW = label.BGH = 121;
                 label.Bounds = cd.panelFront.layers[0].Bounds;
                 cd.panelFront.layers.Insert(0, label);
-                typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(mdi.doc, new object[] { new PrintEventArgs() });
-                var page = new Bitmap(827, 1169);
-                var e = new PrintPageEventArgs(Graphics.FromImage(page), Rectangle.Empty, new Rectangle(0, 0, 827, 1169), null);
-                typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(mdi.doc, new object[] { e });
+                Bitmap page = PrintJob(mdi)[0];
                 // 135 mm, 130 mm is near the far corner of the front (20 mm, 17 mm, 121 mm square).
                 Assert.Equal(Color.Ivory.ToArgb(), page.GetPixel((int)(135 / 25.4f * 100), (int)(130 / 25.4f * 100)).ToArgb());
                 cd.panelFront.layers.RemoveAt(0);
