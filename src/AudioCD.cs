@@ -255,12 +255,14 @@ namespace Take_Covers {
         #region "MOUSE"
         /// <summary>
         /// Hit testing runs from the last layer down, so the topmost layer under the pointer is
-        /// selected. ok is set on a hit and cleared only by the double-click that uses it.
+        /// selected. ok is set on a hit, and cleared by a click that misses or by the double-click
+        /// that uses it.
         /// </summary>
         protected void panel_MouseClick(object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right) {
                 var panel = sender as FlicklessPanel;
                 ActiveType = Share.TypeEnum.None;
+                ok = false;
                 panel.selected = null;
                 panel.highlight = false;
                 for (int i = panel.layers.Count - 1; i >= 0; i--) {
@@ -276,8 +278,8 @@ namespace Take_Covers {
                 }
                 panel.Invalidate(true);
                 if (e.Button == MouseButtons.Right) {
-                    if (panel.highlight) menu.Show(PointToScreen(e.Location));
-                    else menu2.Show(PointToScreen(e.Location));
+                    if (panel.highlight) menu.Show(panel.PointToScreen(e.Location));
+                    else menu2.Show(panel.PointToScreen(e.Location));
                 }
                 (MdiParent as MDIParent).ToolboxRedraw();
             }
@@ -679,6 +681,10 @@ namespace Take_Covers {
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
+            }
+            if (disposing) {
+                CoverPen.Dispose(); PrintPen.Dispose(); PrintDiscPen.Dispose(); imgAttributes.Dispose();
+                dOuter.Dispose(); dInner.Dispose(); dInner2.Dispose(); region.Dispose(); BackBrush2.Dispose();
             }
             base.Dispose(disposing);
         }

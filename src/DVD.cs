@@ -682,7 +682,7 @@ namespace Take_Covers
                 x = (e.X - DiscX - radius) * 116f / DiscOuter;
                 y = (e.Y - DiscY - radius) * 116f / DiscOuter;
             }
-            if (!Single.IsInfinity(x) && !Single.IsInfinity(x))
+            if (!Single.IsInfinity(x) && !Single.IsInfinity(y))
                 MousePoint.Text = Math.Round(x, 2) + " / " + Math.Round(y, 2);
             // With the left button down, this either drags a layer, resizes it through one of its
             // eight handles, or rubber-bands a new object. Only panel preview values are set here,

@@ -41,8 +41,8 @@ namespace Take_Covers
 		private void OK_Click(object sender, EventArgs e)
 		{
 			// Setting DialogResult on a modal form closes it; with no template selected the dialog
-			// ends as Cancel.
-			if (list1.Items[0].Selected)
+			// ends as Cancel. As in list1_SelectedIndexChanged, any case but DVD means the CD list.
+			if (!list1.Items[1].Selected)
 			{
 				if (list2.SelectedItems.Count == 0)
 				{ DialogResult = DialogResult.Cancel; }

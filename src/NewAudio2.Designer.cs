@@ -17,6 +17,8 @@ namespace Take_Covers
             {
                 components.Dispose();
             }
+            if (disposing && m_drive != null)
+                m_drive.Close();
             base.Dispose(disposing);
         }
 

@@ -418,7 +418,15 @@ namespace Take_Covers
             }
 
             Freedb.CDEntry cdEntry;
-            returnCode = m_freedb.Read(cddbResult, out cdEntry);
+            try
+            {
+                returnCode = m_freedb.Read(cddbResult, out cdEntry);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Unable to retrieve CD Information. " + ex.Message, "Sorry", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             // With any code other than 210 the user is warned, but the fields are still filled if
             // an entry came back.
             if (returnCode != "210")
@@ -458,7 +466,7 @@ namespace Take_Covers
                 string[] trackNames = Directory.GetFileSystemEntries(path);
                 // The entries in the disc root are counted as tracks, and entry i takes track i of
                 // the database entry.
-                if (trackNames.GetLength(0) > 1)
+                if (trackNames.GetLength(0) > 0)
                 {
                     SingleArtist.Checked = true;
                     ArtistBox.Text = cdEntry.Artist;
@@ -486,6 +494,14 @@ namespace Take_Covers
                         panel1.Controls[j + 4].Text = ts.Minutes.ToString("00") + ts.Seconds.ToString("00");
                         i++;
                     }
+                    // Rows typed before the import that the disc has no track for are put aside as
+                    // deleted rows are, so OK leaves them out.
+                    for (; i < count - 3; i++)
+                    {
+                        int j = 4 * i;
+                        panel1.Controls[j + 1].Enabled = panel1.Controls[j + 2].Enabled = panel1.Controls[j + 3].Enabled = panel1.Controls[j + 4].Enabled = false;
+                        panel1.Controls[j + 2].Tag = 1;
+                    }
                 }
             }
         }
@@ -493,6 +509,9 @@ namespace Take_Covers
         {
             // index is kept for GetFromCD_Click, which builds the drive root path from it.
             index = DriveCombo.Items.IndexOf(DriveCombo.Text);
+            // The drive an earlier click opened is given back before another is opened.
+            if (m_drive != null)
+                m_drive.Close();
             m_drive = new Ripper.CDDrive();
             if (!m_drive.Open(m_CDDriveLetters[index]))
             {

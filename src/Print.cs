@@ -254,7 +254,7 @@ namespace Take_Covers {
 			}
 			PrintersCombobox.Text = doc.PrinterSettings.PrinterName;
 			// Setup stays disabled when the document's printer name equals this exact text.
-			if (PrintersCombobox.Text == "Default printer is not set.")
+			if (doc.PrinterSettings.PrinterName == "Default printer is not set.")
 				ButtonSetup.Enabled = false;
 			// Subscribed only after the initial Text is set, so preselecting the current printer
 			// does not write its name back to the document.

@@ -136,6 +136,9 @@ namespace Take_Covers
                 ((TextBox)panel1.Controls[a + 2]).Text = this.audio.artist[i];
                 ((TextBox)panel1.Controls[a + 3]).Text = this.audio.title[i];
                 ((TimeBox)panel1.Controls[a + 4]).Text = this.audio.time[i];
+                // A track as blank as the row changes no box, so its row is handed on by hand.
+                if (count - 2 == i + 1)
+                    timeBox_TextChanged(panel1.Controls[a + 4], EventArgs.Empty);
             }
             this.parent = parent;
 

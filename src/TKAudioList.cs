@@ -37,9 +37,14 @@ namespace Take_Covers {
         public TKAudioList(){
             timFormat.Alignment = numFormat.Alignment = StringAlignment.Far;
             titFormat.Alignment = StringAlignment.Near;
-            // grfx is made once at construction; drawing and printing use the Graphics passed in
-            // instead.
+            // grfx is made once at construction and released with the control; drawing and
+            // printing use the Graphics passed in instead.
             grfx = CreateGraphics();
+        }
+
+        protected override void Dispose(bool disposing){
+            if(disposing) grfx.Dispose();
+            base.Dispose(disposing);
         }
 
         public virtual TKAudioList MyCopy(){
@@ -173,9 +178,8 @@ namespace Take_Covers {
                     float maxNum2, maxTit2, maxTim2;
                     maxNum2 = maxTit2 = maxTim2 = 0;
                     MaxResize(g, ref maxNum2, ref maxTit2, ref maxTim2, myFont);
-                    // Rows are laid out from the fitted font's height times 1.2 per row, a little
-                    // more than the 1.12 used for sizing, so the last row may reach slightly past
-                    // the box.
+                    // Rows are laid out from the fitted font's height times 1.2 per row, the
+                    // spacing used for sizing, so the last row ends inside the box.
                     this.y = pos.Y;
                     i = 0;
                     while(i < count){
@@ -207,6 +211,7 @@ namespace Take_Covers {
                         this.x = 0;
                         i++;
                     }
+                    myFont.Dispose();
                 }
             }
             else{
@@ -295,6 +300,7 @@ namespace Take_Covers {
         }
 
         protected override void OnForeColorChanged(EventArgs e){
+            base.OnForeColorChanged(e);
             if(this != null) foreBrush.Color = ForeColor;
         }
 
@@ -344,15 +350,17 @@ namespace Take_Covers {
                     }
                     maxNumFormat = NumFormat + artist[max2] + dx2 + Token2 + dx3 + title[max2] + dx4fake + "mm:mm";
                 }
-                // Font size fitted to height: a size-1 measure of the widest row times 1.12 per
-                // row, so Height 200, line height 1.5 and 10 rows give 200 / (1.5 * 1.12 * 10) ≈
-                // 11.9.
-                Num2 = Height / (grfx.MeasureString(maxNumFormat, resizeFont).Height * 1.12f * count);
+                // Font size fitted to height: a size-1 measure of the widest row times 1.2 per
+                // row, the row step of Draw and Print, so Height 180, line height 1.5 and 10 rows
+                // give 180 / (1.5 * 1.2 * 10) = 10.
+                Num2 = Height / (grfx.MeasureString(maxNumFormat, resizeFont).Height * 1.2f * count);
+                resizeFont.Dispose();
                 resizeFont = new System.Drawing.Font(Font.FontFamily, Num2, Font.Style);
                 // A second measure at the fitted size checks the width; when the row is too wide
                 // (Ratio < 1), the size shrinks by that ratio. The size never grows past the
                 // height fit.
                 Ratio = Width / grfx.MeasureString(maxNumFormat, resizeFont).Width;
+                resizeFont.Dispose();
                 if(Ratio < 1) Num2 *= Ratio;
                return new System.Drawing.Font(Font.FontFamily, Num2, Font.Style);
             }

@@ -258,6 +258,7 @@ namespace Take_Covers
 		}
 		protected override void OnForeColorChanged(EventArgs e)
 		{
+			base.OnForeColorChanged(e);
 			if (this != null)
 				this.foreBrush.Color = this.ForeColor;
 		}	

@@ -66,7 +66,8 @@ namespace Take_Covers
             // Height.
             this.Font = FontResize(g, Width, Height);
 			g.FillRectangle(backBrush, Left, Top, Width, Height);
-            if (this.Style == TKControl.StyleEnum.Standard)
+            // Text without a glyph, or a box without area (0 px high or wide), has nothing to stretch.
+            if (this.Style == TKControl.StyleEnum.Standard || String.IsNullOrWhiteSpace(this.Text) || Width <= 0 || Height <= 0)
             {
                 g.DrawString(this._text, this.Font, foreBrush, new RectangleF(Left, Top, Width, Height),stringFormat);
             }
@@ -78,11 +79,13 @@ namespace Take_Covers
                 // The path is built at a fixed size of 100 and then stretched by the matrix to
                 // fill the label. The result is independent of the font size.
                 this.path.AddString(this._text, Font.FontFamily, (int)Font.Style, 100, Location, stringFormat);
-                g.MultiplyTransform(new Matrix(this.path.GetBounds(), points));
+                using (Matrix stretch = new Matrix(this.path.GetBounds(), points))
+                    g.MultiplyTransform(stretch);
                 g.FillPath(foreBrush, path);
+                this.path.Dispose();
                 // Resets to the identity matrix rather than the previous transform, which discards
                 // any transform the caller had set.
-                g.Transform = new Matrix();
+                g.ResetTransform();
                 g.SmoothingMode = sm;
             }
 
@@ -96,7 +99,8 @@ namespace Take_Covers
             SizeF size = new SizeF(this.OriginalW * w, this.OriginalH * h);
             g.FillRectangle(backBrush, loc.X, loc.Y, size.Width, size.Height);
             Font nfont = this.FontResize(g, size.Width, size.Height);
-            if (this.Style == TKControl.StyleEnum.Standard)
+            // Text without a glyph has no outline to stretch, so it takes the Standard branch.
+            if (this.Style == TKControl.StyleEnum.Standard || String.IsNullOrWhiteSpace(this.Text))
             {
                 g.DrawString(this._text, nfont, foreBrush, new RectangleF(loc.X,loc.Y,size.Width,size.Height),stringFormat);
             }
@@ -115,12 +119,16 @@ namespace Take_Covers
                 // the path stretch sets the printed size.
                 this.path.AddString(this._text, Font.FontFamily, (int)Font.Style, 100, loc, stringFormat);
                 Matrix page = g.Transform;
-                g.MultiplyTransform(new Matrix(this.path.GetBounds(), points));
+                using (Matrix stretch = new Matrix(this.path.GetBounds(), points))
+                    g.MultiplyTransform(stretch);
                 g.FillPath(foreBrush, path);
+                this.path.Dispose();
                 // Puts back the caller's transform (the page's millimetre scale).
                 g.Transform = page;
+                page.Dispose();
                 g.SmoothingMode = sm;
             }
+            nfont.Dispose();
 
         }
 
@@ -132,14 +140,20 @@ namespace Take_Covers
             {
                 _text = _text + this.Text[i] + "\n";
             }
+            // Text without a glyph measures to nothing and an empty box fits no size, so both keep
+            // the current size.
+            if (String.IsNullOrWhiteSpace(this.Text) || Width <= 0 || Height <= 0)
+                return (Font)Font.Clone();
             // Measures at size 1 and scales linearly. For example, a height of 200 with a measured
             // height of 40 gives 5, times 0.94 = 4.7, which leaves a margin.
             Font tempFont = new Font(Font.FontFamily, 1, Font.Style);
             float newSize = Height / grfx.MeasureString(this._text, tempFont).Height;
+            tempFont.Dispose();
             newSize *= (float)0.94;
             tempFont = new Font(Font.FontFamily, newSize, Font.Style);
 
             float hi = Width / grfx.MeasureString(this._text, tempFont).Width;
+            tempFont.Dispose();
             // Shrinks further only when the text at that size is wider than the box; the size is
             // never enlarged to fit the width.
             if (hi < 1) newSize *= hi;

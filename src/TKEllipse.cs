@@ -74,8 +74,11 @@ namespace Take_Covers
             TE.OriginalH = this.OriginalH;
             TE.BGW = this.BGW;
             TE.BGH = this.BGH;
-            // The copy gets new pen and brush objects carrying only the colours. The pen width is
-            // always 0.1, whatever the source pen's width was.
+            // The copy gets new pen and brush objects carrying only the colours, in place of the
+            // ones its constructor made. The pen width is always 0.1, whatever the source pen's
+            // width was.
+            TE.frontPen.Dispose();
+            TE.backBrush.Dispose();
             TE.frontPen = new Pen(this.frontPen.Color, 0.1f);
             TE.backBrush = new SolidBrush(this.backBrush.Color);
             return TE;
@@ -90,6 +93,8 @@ namespace Take_Covers
             this.OriginalH = ellipse.OriginalH;
             this.BGW = ellipse.BGW;
             this.BGH = ellipse.BGH;
+            this.frontPen.Dispose();
+            this.backBrush.Dispose();
             this.frontPen = new Pen(ellipse.frontPen.Color, 0.1f);
             this.backBrush = new SolidBrush(ellipse.backBrush.Color);
         }
@@ -122,8 +127,10 @@ namespace Take_Covers
             this.BGW = br.ReadSingle();
             this.BGH = br.ReadSingle();
             Color c = Color.FromArgb(br.ReadInt32());
+            frontPen.Dispose();
             frontPen = new Pen(c, 0.1f);
             c = Color.FromArgb(br.ReadInt32());
+            backBrush.Dispose();
             backBrush = new SolidBrush(c);
         }
     }

@@ -62,6 +62,12 @@ namespace Take_Covers
             grfx = CreateGraphics();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) grfx.Dispose();
+            base.Dispose(disposing);
+        }
+
         public virtual TKFileList MyCopy()
         {
             TKFileList temp = new TKFileList();
@@ -238,6 +244,7 @@ namespace Take_Covers
                         this.y += (Font.GetHeight(g) * 1.2f);
                         this.x = 0;
                     }
+                    Font.Dispose();
                 }
             }
             else//20180913 수정 테이블 없을 때도 벡안색 출력
@@ -330,6 +337,7 @@ namespace Take_Covers
 
         protected override void OnForeColorChanged(EventArgs e)
         {
+            base.OnForeColorChanged(e);
             if (this != null)
             {
                 foreBrush.Color = ForeColor;
@@ -391,13 +399,15 @@ namespace Take_Covers
                 float textSize, textSize2;
 
                 // Fonts scale linearly, so height at size 1 gives the size that stacks count rows
-                // into Height, with 12% extra per row. Example: Height 120, count 5, measured
-                // height 2 gives 120 / (2 * 1.12 * 5), about 10.7.
-                textSize = Height / (grfx.MeasureString(maxTXT, tempFont).Height * 1.12f * count);
+                // into Height, with the 20% extra per row that Draw and Print step by. Example:
+                // Height 120, count 5, measured height 2 gives 120 / (2 * 1.2 * 5) = 10.
+                textSize = Height / (grfx.MeasureString(maxTXT, tempFont).Height * 1.2f * count);
 
+                tempFont.Dispose();
                 tempFont = new Font(Font.FontFamily, textSize, Font.Style);
 
                 textSize2 = Width / grfx.MeasureString(maxTXT, tempFont).Width;
+                tempFont.Dispose();
                 // Shrinks the height-based size by the width overflow ratio only; a row narrower
                 // than the box never enlarges the font.
                 if (textSize2 < 1f) textSize *= textSize2;

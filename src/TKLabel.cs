@@ -106,7 +106,8 @@ namespace Take_Covers
 
 			g.FillRectangle(this.backBrush, point.X, point.Y, size.Width, size.Height);
 
-			if (this.Style == TKAbstractLabel.StyleEnum.Standard)
+			// Text without a glyph has no outline to stretch, so it takes the Standard branch.
+			if (this.Style == TKAbstractLabel.StyleEnum.Standard || String.IsNullOrWhiteSpace(this.Text))
 				g.DrawString(this.Text, font, this.foreBrush, new RectangleF(point, size), stringFormat);
 			else
 			{
@@ -124,13 +125,17 @@ namespace Take_Covers
 				path.AddString(this.Text, font.FontFamily, (int)font.Style,
 					100, point, this.stringFormat);
 				Matrix page = g.Transform;
-				g.MultiplyTransform(new Matrix(path.GetBounds(), myPoints));
+				using (Matrix stretch = new Matrix(path.GetBounds(), myPoints))
+					g.MultiplyTransform(stretch);
 				g.FillPath(this.foreBrush, path);
 				// Puts back the caller's transform (the page's millimetre scale).
 				g.Transform = page;
+				page.Dispose();
+				path.Dispose();
 
 				g.SmoothingMode = tempMode;
 			}
+			font.Dispose();
 		}
 		
 		public override void Draw(Graphics g)
@@ -141,7 +146,8 @@ namespace Take_Covers
 
 			g.FillRectangle(this.backBrush, this.Left, this.Top, this.Width, this.Height);
 
-			if (this.Style == TKAbstractLabel.StyleEnum.Standard)
+			// Text without a glyph, or a box without area (0 px high or wide), has nothing to stretch.
+			if (this.Style == TKAbstractLabel.StyleEnum.Standard || String.IsNullOrWhiteSpace(this.Text) || Width <= 0 || Height <= 0)
 				g.DrawString(this.Text, this.Font, this.foreBrush, this.Bounds, stringFormat);
 			else
 			{
@@ -153,9 +159,11 @@ namespace Take_Covers
 					100, this.Location, this.stringFormat);
 				// points holds the box corners, kept current by OnResize and OnLocationChanged.
 				// Its three points are the top-left, top-right and bottom-left corners.
-				g.Transform = new Matrix(path.GetBounds(), points);    
+				using (Matrix stretch = new Matrix(path.GetBounds(), points))
+					g.Transform = stretch;
 				g.FillPath(this.foreBrush, path);
-				g.Transform = new Matrix();
+				g.ResetTransform();
+				path.Dispose();
 
 				g.SmoothingMode = tempMode;
 			}
@@ -164,16 +172,20 @@ namespace Take_Covers
 		/// <summary>
 		/// Measures at size 1 to find the scale that fills the height, then shrinks it if the text
 		/// is too wide. For example, height 40 with a 1pt line height of 2 gives 20. If the text is
-		/// then 300 wide in a 150 box, the result is 10. Empty text measures to zero width, and the
-		/// division then gives infinity.
+		/// then 300 wide in a 150 box, the result is 10. Text without a glyph measures to nothing and
+		/// an empty box fits no size, so both keep the current size.
 		/// </summary>
 		public System.Drawing.Font FontResize(System.Drawing.Graphics grfx, float Width, float Height)
 		{
+			if (String.IsNullOrWhiteSpace(this.Text) || Width <= 0 || Height <= 0)
+				return (Font)this.Font.Clone();
 			System.Drawing.Font f = new Font(this.Font.FontFamily, 1, this.Font.Style);
 			float heightScaleRatio = Height / (grfx.MeasureString(this.Text, f).Height);
+			f.Dispose();
 			f = new System.Drawing.Font(this.Font.FontFamily, heightScaleRatio, Font.Style);
 			
 			float widthScaleRatio = Width / (grfx.MeasureString(this.Text, f).Width);
+			f.Dispose();
 			
 			if (widthScaleRatio < 1f)
 				heightScaleRatio *= widthScaleRatio;

@@ -97,7 +97,8 @@ namespace Take_Covers
 			g.FillRectangle(backBrush, pLocation.X, pLocation.Y, pSize.Width, pSize.Height);
 			Matrix page = g.Transform;
 			g.RotateTransform(90);
-			if (Style == TKControl.StyleEnum.Standard)
+			// Text without a glyph has no outline to stretch, so it takes the Standard branch.
+			if (Style == TKControl.StyleEnum.Standard || String.IsNullOrWhiteSpace(Text))
 				{
 					// After a 90-degree rotation, screen point (X, Y) maps to (Y, -X), so the
 					// box's top-left becomes (Y, -X - Width) with width and height swapped.
@@ -117,16 +118,21 @@ namespace Take_Covers
 					// Size 100 is arbitrary; the path is rescaled to fit the box by the next two
 					// transforms.
 					path.AddString(Text, this.Font.FontFamily,(int)this.Font.Style, 100, pLocation, stringFormat);
-					g.MultiplyTransform(new Matrix(1.0f, 0, 0, 1.0f, pLocation.Y-pLocation.X, 0-pSize.Width-pLocation.X-pLocation.Y));
+					using (Matrix shift = new Matrix(1.0f, 0, 0, 1.0f, pLocation.Y-pLocation.X, 0-pSize.Width-pLocation.X-pLocation.Y))
+						g.MultiplyTransform(shift);
 					// Maps the path bounds onto the three corners in pPoints, stretching the
 					// outline to fill the label.
-					g.MultiplyTransform(new Matrix(path.GetBounds(),pPoints));
+					using (Matrix stretch = new Matrix(path.GetBounds(),pPoints))
+						g.MultiplyTransform(stretch);
 					g.FillPath(foreBrush, path);
+					path.Dispose();
 					g.SmoothingMode = oldMode;
 				}
 				// Puts back the caller's transform (the page's millimetre scale), so later drawing on
 				// this Graphics is not left rotated.
 				g.Transform = page;
+				page.Dispose();
+				tempFont.Dispose();
 			}
 
 		public override void Draw(Graphics g)
@@ -136,7 +142,8 @@ namespace Take_Covers
 			Font = FontResize(g, this.Width, this.Height);
 			g.FillRectangle(backBrush, new RectangleF(Left, Top, Width, Height));
 			g.RotateTransform(90);
-			if (Style == TKControl.StyleEnum.Standard)
+			// Text without a glyph, or a box without area (0 px high or wide), has nothing to stretch.
+			if (Style == TKControl.StyleEnum.Standard || String.IsNullOrWhiteSpace(Text) || Width <= 0 || Height <= 0)
 			{
 				g.DrawString(Text,Font,foreBrush,
 					new RectangleF(this.Top, (0-this.Width)-this.Left, this.Height, this.Width), stringFormat);
@@ -147,23 +154,32 @@ namespace Take_Covers
 				g.SmoothingMode = SmoothingMode.AntiAlias;
 				path = new GraphicsPath();
 				path.AddString(Text, this.Font.FontFamily,(int)this.Font.Style, 100, Location, stringFormat);
-				g.MultiplyTransform(new Matrix(1.0f, 0, 0, 1.0f, this.Top-this.Left, 0-this.Width-this.Left-this.Top));
-				g.MultiplyTransform(new
-					Matrix(path.GetBounds(),points));
+				using (Matrix shift = new Matrix(1.0f, 0, 0, 1.0f, this.Top-this.Left, 0-this.Width-this.Left-this.Top))
+					g.MultiplyTransform(shift);
+				using (Matrix stretch = new
+					Matrix(path.GetBounds(),points))
+					g.MultiplyTransform(stretch);
 				g.FillPath(foreBrush, path);
+				path.Dispose();
 				g.SmoothingMode = oldMode;
 			}
-			g.Transform = new System.Drawing.Drawing2D.Matrix();
+			g.ResetTransform();
 		}
 
 		public Font FontResize(Graphics grfx, float Width, float Height)
 		{
+			// Text without a glyph measures to nothing and an empty box fits no size, so both keep
+			// the current size.
+			if (String.IsNullOrWhiteSpace(Text) || Width <= 0 || Height <= 0)
+				return (Font)Font.Clone();
 			Font tempFont = new Font(Font.FontFamily , 1, Font.Style);
 			// Text runs vertically, so its measured width at size 1 is fitted to the box height;
 			// e.g. height 200 and width 40 give size 5.
 			float tempSize = Height / grfx.MeasureString(Text, tempFont).Width;
+			tempFont.Dispose();
 			tempFont = new Font(Font.FontFamily, tempSize, Font.Style);
 			float fltWidth = Width / grfx.MeasureString(Text, tempFont).Height;
+			tempFont.Dispose();
 			// Shrinks further only when the line height would overflow the box width; it never
 			// grows.
 			if (fltWidth < 1)

@@ -75,7 +75,8 @@ namespace Take_Covers {
 				// starts at -Height - Top and its width and height are swapped.
 				g.RotateTransform(-90);
 				g.FillRectangle(backBrush, new RectangleF(-size.Height - point.Y, point.X, size.Height, size.Width));
-				if (Style == TKControl.StyleEnum.Standard)
+				// Text without a glyph has no outline to stretch, so it takes the Standard branch.
+				if (Style == TKControl.StyleEnum.Standard || String.IsNullOrWhiteSpace(Text))
 					g.DrawString(Text, font, foreBrush, new RectangleF(-size.Height - point.Y, point.X, size.Height, size.Width), stringFormat);
 				else {
 					SmoothingMode s = g.SmoothingMode;
@@ -89,14 +90,19 @@ namespace Take_Covers {
 					// The em size is fixed at 100 because the bounds-to-box matrix rescales the
 					// outline anyway.
 					path.AddString(Text, font.FontFamily, (int)font.Style, 100, point, stringFormat);
-					g.MultiplyTransform(new Matrix(1, 0, 0, 1, -size.Height - point.Y - point.X, point.X - point.Y));
-					g.MultiplyTransform(new Matrix(path.GetBounds(), temp));
+					using (Matrix shift = new Matrix(1, 0, 0, 1, -size.Height - point.Y - point.X, point.X - point.Y))
+						g.MultiplyTransform(shift);
+					using (Matrix stretch = new Matrix(path.GetBounds(), temp))
+						g.MultiplyTransform(stretch);
 					g.FillPath(foreBrush, path);
+					path.Dispose();
 
 					g.SmoothingMode = s;
 				}
 				// Puts back the caller's transform (the page's millimetre scale).
 				g.Transform = page;
+				page.Dispose();
+				font.Dispose();
 			}
 		}
 
@@ -104,7 +110,8 @@ namespace Take_Covers {
 			Font = FontResize(g, Width, Height);
 			g.RotateTransform(-90);
 			g.FillRectangle(backBrush, new RectangleF(-Height - Top, Left, Height, Width));
-			if (Style == TKControl.StyleEnum.Standard)
+			// Text without a glyph, or a box without area (0 px high or wide), has nothing to stretch.
+			if (Style == TKControl.StyleEnum.Standard || String.IsNullOrWhiteSpace(Text) || Width <= 0 || Height <= 0)
 				g.DrawString(Text, Font, foreBrush, new RectangleF(-Height - Top, Left, Height, Width), stringFormat);
 			else {
 				SmoothingMode s = g.SmoothingMode;
@@ -112,27 +119,36 @@ namespace Take_Covers {
 
 				path = new GraphicsPath();
 				path.AddString(Text, Font.FontFamily, (int)Font.Style, 100, Location, stringFormat);
-				g.MultiplyTransform(new Matrix(1, 0, 0, 1, -Height - Top - Left, Left - Top));
+				using (Matrix shift = new Matrix(1, 0, 0, 1, -Height - Top - Left, Left - Top))
+					g.MultiplyTransform(shift);
 				// Maps the path bounds onto the three corner points (origin, top-right,
 				// bottom-left), stretching the outline to fill the whole box whatever its
 				// proportions.
-				g.MultiplyTransform(new Matrix(path.GetBounds(), points));
+				using (Matrix stretch = new Matrix(path.GetBounds(), points))
+					g.MultiplyTransform(stretch);
 				g.FillPath(foreBrush, path);
+				path.Dispose();
 
 				g.SmoothingMode = s;
 			}
-			g.Transform = new Matrix();
+			g.ResetTransform();
 		}
 		public Font FontResize(Graphics grfx, float Width, float Height) {
+			// Text without a glyph measures to nothing and an empty box fits no size, so both keep
+			// the current size.
+			if (String.IsNullOrWhiteSpace(Text) || Width <= 0 || Height <= 0)
+				return (Font)Font.Clone();
 			Font f = new Font(Font.FontFamily, 1, Font.Style);
 			// Measuring at size 1 gives the text length per point of font size. For a box 200 high
 			// with text 20 wide at size 1, the font size becomes 10, so the text fills the rotated
 			// height.
 			float ratio = Height / grfx.MeasureString(Text, f).Width;
+			f.Dispose();
 			f = new Font(Font.FontFamily, ratio, Font.Style);
 			// The text's line height at that size is checked against the box width. The font
 			// shrinks only when the text is too thick, never grows to fill the width.
 			float ratio_for_width_of_lable = Width / grfx.MeasureString(Text, f).Height;
+			f.Dispose();
 			if (ratio_for_width_of_lable < 1) {
 				ratio *= ratio_for_width_of_lable;
 			}

@@ -36,6 +36,15 @@ namespace Ripper {
         }
 
         /// <summary>
+        /// Gives the drive back: the folder and the table of contents read from it are forgotten.
+        /// </summary>
+        public void Close() {
+            root = null;
+            starts.Clear();
+            lengths.Clear();
+        }
+
+        /// <summary>
         /// A drive holding a disc is a folder that is not empty.
         /// </summary>
         public bool IsCDReady() {

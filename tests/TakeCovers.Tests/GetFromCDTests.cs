@@ -13,6 +13,7 @@ namespace TakeCovers.Tests {
     public class GetFromCDTests : IDisposable {
         const string Drive = "X:\\";
         readonly string db = Path.Combine(Path.GetTempPath(), "cddb-" + Guid.NewGuid().ToString("N"));
+        readonly MDIParent main = new MDIParent("");
         readonly NewAudio2 dlg;
 
         public GetFromCDTests() {
@@ -21,13 +22,14 @@ namespace TakeCovers.Tests {
             WriteTrack(1, 0, 13500);
             WriteTrack(2, 13500, 18375);
             Environment.SetEnvironmentVariable("TAKECOVERS_CDDB", db);
-            dlg = new NewAudio2(new MDIParent(""));
+            dlg = new NewAudio2(main);
             dlg.Show();
             Find("DriveCombo").Text = "X:";
         }
 
         public void Dispose() {
             dlg.Close();
+            main.Dispose();
             Directory.Delete(Drive, true);
             if (Directory.Exists(db)) Directory.Delete(db, true);
         }
@@ -104,6 +106,20 @@ namespace TakeCovers.Tests {
             });
             Assert.Equal("Query unsuccessful: 202", message);
             Assert.Equal("", Find("AlbumBox").Text);
+        }
+
+        // Rows typed before the import that the disc has no track for are left out on OK.
+        [Fact]
+        public void RowsBeyondTheDiscsTracksAreLeftOutOnOK() {
+            Entry("rock", "The Examples / Two Songs");
+            foreach (string box in new[] { "textBox2", "textBox4", "textBox6" }) Find(box).Text = "Typed";
+            GetFromCD();
+            main.Show();
+            AudioCD cover = main.OpenFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", "CDaudioClassicG.tct"));
+            ((Button)Find("OK")).PerformClick();
+            cover.modify = false;
+            TKAudioList list = cover.Controls.OfType<FlicklessPanel>().SelectMany(p => p.layers).OfType<TKAudioList>().Single();
+            Assert.Equal(new[] { "Opening", "Second" }, list.title);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace TakeCovers.Tests {
         }
 
         // Answers the next modal dialog that matches, from inside its own message loop.
-        static void Answer(Func<Form, bool> which, Action<Form> answer) {
+        static Timer Answer(Func<Form, bool> which, Action<Form> answer) {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) => {
                 var f = Application.OpenForms.Cast<Form>().FirstOrDefault(which);
@@ -44,6 +44,7 @@ namespace TakeCovers.Tests {
                 answer(f);
             };
             timer.Start();
+            return timer;
         }
 
         // A file given at start opens with its name as the caption; a change marks it, Save
@@ -169,6 +170,32 @@ namespace TakeCovers.Tests {
             mdi.Dispose();
         }
 
+        // A track as blank as an empty row (no artist, no title, 00:00) keeps its row in the
+        // track list's properties, so OK after a change keeps it and the tracks after it.
+        [Fact]
+        public void TrackPropertiesKeepABlankTrackAndTheTracksAfterIt() {
+            CD cd;
+            var mdi = Window(out cd);
+            cd.ActivePanel = AudioCD.PanelEnum.Back;
+            var p = cd.panelBack;
+            int n = p.layers.FindIndex(l => l is TKAudioList);
+            var list = (TKAudioList)p.layers[n];
+            list.Clear();
+            list.Add("", "One", "03:00");
+            list.Add("", "", "00:00");
+            list.Add("", "Three", "05:00");
+            cd.ShowHightlight(p, n);
+            Answer(f => f is PropertiesAudioList, f => {
+                f.Controls.Find("Separator", true)[0].Text = "/";
+                ((Button)f.Controls.Find("OK", true)[0]).PerformClick();
+            });
+            mdi.All();
+            Assert.Equal("/", list.Token2);
+            Assert.Equal(new[] { "One", "", "Three" }, list.title);
+            Assert.Equal(new[] { "03:00", "00:00", "05:00" }, list.time);
+            mdi.Dispose();
+        }
+
         static void Mouse(Control c, string what, int x, int y, MouseButtons button = MouseButtons.Left) {
             typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
@@ -197,6 +224,27 @@ namespace TakeCovers.Tests {
             Mouse(p, "OnMouseUp", b.Left + 2, b.Top + 2);
             Assert.Equal(b.Size, p.layers[n].Size);
             Assert.StartsWith("Sorry, width and height", mdi.status);
+            mdi.Dispose();
+        }
+
+        // A double click on the bare panel opens the background picture dialog, even after an
+        // earlier click selected a layer and a later one selected nothing.
+        [Fact]
+        public void DoubleClickOffTheLayersAsksForTheBackground() {
+            CD cd;
+            var mdi = Window(out cd);
+            var p = cd.panelFront;
+            p.DrawToBitmap(new Bitmap(p.Width, p.Height), new Rectangle(0, 0, p.Width, p.Height));
+            Rectangle b = p.layers[1].Bounds;
+            Mouse(p, "OnMouseClick", b.Left + 2, b.Top + 2);
+            Assert.Same(p.layers[1], p.selected);
+            Mouse(p, "OnMouseClick", 2, 2);
+            Assert.Null(p.selected);
+            bool asked = false;
+            Timer answer = Answer(f => f.GetType().Assembly == typeof(Form).Assembly, f => { asked = true; f.Close(); });
+            Mouse(p, "OnMouseDoubleClick", 2, 2);
+            answer.Dispose();
+            Assert.True(asked);
             mdi.Dispose();
         }
 
@@ -263,6 +311,34 @@ namespace TakeCovers.Tests {
                     }
                 Assert.True(text > 50);
             }
+            mdi.Dispose();
+        }
+
+        // A label 0.01 mm high (0 px on screen) or with its text emptied paints and prints as its
+        // bare box, in either style.
+        [Fact]
+        public void FlatOrEmptiedLabelsPaintAndPrint() {
+            CD cd;
+            var mdi = Window(out cd);
+            var p = cd.panelFront;
+            Action paintAndPrint = () => {
+                p.DrawToBitmap(new Bitmap(p.Width, p.Height), new Rectangle(0, 0, p.Width, p.Height));
+                PrintJob(mdi);
+            };
+            foreach (var style in new[] { TKControl.StyleEnum.Standard, TKControl.StyleEnum.Full })
+                foreach (var label in new TKAbstractLabel[] { new TKLabel(), new TKDownLabel(), new TKVertUpLabel(), new TKVertDownLabel() }) {
+                    label.Style = style;
+                    label.BGW = label.BGH = 121;
+                    label.OriginalW = .5f;
+                    label.OriginalH = .01f / 121;
+                    p.layers.Add(label);
+                    paintAndPrint();
+                    label.OriginalH = .5f;
+                    cd.ShowHightlight(p, p.layers.Count - 1);
+                    cd.TextChange("");
+                    paintAndPrint();
+                    p.layers.Remove(label);
+                }
             mdi.Dispose();
         }
 

@@ -27,6 +27,17 @@ namespace TakeCovers.Tests {
             return cover.Controls.OfType<FlicklessPanel>().SelectMany(p => p.layers).ToArray();
         }
 
+        // With no case chosen the CD templates stay in view, and OK takes the one chosen there.
+        [Fact]
+        public void OKWithNoCaseChosenTakesTheShownCDTemplate() {
+            using (var dlg = new New()) {
+                dlg.Show();
+                ((ListView)dlg.Controls.Find("list1", true)[0]).Items[0].Selected = false;
+                ((Button)dlg.Controls.Find("OK", true)[0]).PerformClick();
+                Assert.Equal("CDblank.tct", dlg.template);
+            }
+        }
+
         [Fact]
         public void BlankChoiceOpensAnEmptyUntitledCover() {
             AudioCD cover = main.NewFromTemplate(Choice("DVDblank.tct", true, Share.DataEnum.Data));
