@@ -422,7 +422,7 @@ namespace Take_Covers {
             try {
                 // Built before Save so that an unknown or unusable family leaves no undo entry and
                 // no change.
-                var f = new Font(FontName, (float)10.0, aPanel.layers[aPanel.LI].Font.Style);
+                var f = new Font(FontName, 10f, aPanel.layers[aPanel.LI].Font.Style);
                 aPanel.Save(aPanel.layers[aPanel.LI], Share.ActionEnum.Modified, aPanel.LI);
                 aPanel.layers[aPanel.LI].Font = f;
                 aPanel.Invalidate(true);
@@ -602,7 +602,7 @@ namespace Take_Covers {
                     // 100 high gives 0.5. It is skipped when the width is zero, to avoid dividing
                     // by zero.
                     if (panel.controlW > 0)
-                        k = (float)panel.controlH / (float)panel.controlW;
+                        k = (float)panel.controlH / panel.controlW;
                 } else {
                     cx = e.X;
                     cy = e.Y;

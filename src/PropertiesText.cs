@@ -644,7 +644,6 @@ namespace Take_Covers {
 			Form parent, float w, float h) {
 			this.change2 = false;
 			this.parent = parent;
-			this.label = new TKAbstractLabel();
 			this.label = label;
 			if (label.Font.Bold)
 				BoldButton.FlatStyle = FlatStyle.Flat;

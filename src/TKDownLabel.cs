@@ -47,14 +47,14 @@ namespace Take_Covers
             // The vertical path is mapped onto these three corners (top-left, top-right,
             // bottom-left). They must be kept in parent coordinates whenever the size or the
             // location changes.
-            this.points[0] = (PointF)this.Location;
+            this.points[0] = this.Location;
             this.points[1] = new PointF(Left + Width, Top);
             this.points[2] = new PointF(Left, Top + Height);
         }
 		protected override void OnLocationChanged(System.EventArgs e)
         {
             base.OnLocationChanged(e);
-            this.points[0] = (PointF)this.Location;
+            this.points[0] = this.Location;
             this.points[1] = new PointF(Left + Width, Top);
             this.points[2] = new PointF(Left, Top + Height);
         }
@@ -94,7 +94,7 @@ namespace Take_Covers
         //縦書用のラベルを印刷
         public override void Print(Graphics g, float x, float y, float w, float h)
         {
-            PointF loc = new PointF((float)this.OriginalX * w / this.BGW + x, (float)this.OriginalY * h / this.BGH + y);
+            PointF loc = new PointF(this.OriginalX * w / this.BGW + x, this.OriginalY * h / this.BGH + y);
             if (loc.Y - y <= -15) return;
             SizeF size = new SizeF(this.OriginalW * w, this.OriginalH * h);
             g.FillRectangle(backBrush, loc.X, loc.Y, size.Width, size.Height);
@@ -149,7 +149,7 @@ namespace Take_Covers
             Font tempFont = new Font(Font.FontFamily, 1, Font.Style);
             float newSize = Height / grfx.MeasureString(this._text, tempFont).Height;
             tempFont.Dispose();
-            newSize *= (float)0.94;
+            newSize *= 0.94f;
             tempFont = new Font(Font.FontFamily, newSize, Font.Style);
 
             float hi = Width / grfx.MeasureString(this._text, tempFont).Width;

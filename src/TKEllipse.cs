@@ -50,7 +50,7 @@ namespace Take_Covers
         {
             // Scales the stored position from the background size to the print area. For example,
             // OriginalX 50, BGW 200, w 400 and x 10 give 50 * 400 / 200 + 10 = 110.
-            PointF loc = new PointF((float)this.OriginalX * w / this.BGW + x, (float)this.OriginalY * h / this.BGH + y);
+            PointF loc = new PointF(this.OriginalX * w / this.BGW + x, this.OriginalY * h / this.BGH + y);
             // Items whose top lands 15 or more units above the print origin are not printed at
             // all.
             if (loc.Y - y <= -15) return;
@@ -105,16 +105,16 @@ namespace Take_Covers
             //ここでクラス名を保存して
             bw.Write(this.GetType().Name);
             //まるっとコントロールのプロパティを書く
-            bw.Write((Single)this.OriginalX);
-            bw.Write((Single)this.OriginalY);
-            bw.Write((Single)this.OriginalW);
-            bw.Write((Single)this.OriginalH);
-            bw.Write((Single)this.BGW);
-            bw.Write((Single)this.BGH);
+            bw.Write(this.OriginalX);
+            bw.Write(this.OriginalY);
+            bw.Write(this.OriginalW);
+            bw.Write(this.OriginalH);
+            bw.Write(this.BGW);
+            bw.Write(this.BGH);
             // Colours are stored as 32-bit ARGB values, so alpha is kept. The pen width is not
             // stored; Restore rebuilds the pen at 0.1.
-            bw.Write((Int32)this.frontPen.Color.ToArgb());
-            bw.Write((Int32)this.backBrush.Color.ToArgb());
+            bw.Write(this.frontPen.Color.ToArgb());
+            bw.Write(this.backBrush.Color.ToArgb());
         }
 
         //バイナリでロード
