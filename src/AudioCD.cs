@@ -85,18 +85,18 @@ namespace Take_Covers {
             menu2.Items[0].Enabled = menu2.Items[1].Enabled = false;
             #endregion
             //create image attributes
-            float[][] @array = new float[5][];
-            @array[0] = new float[5];
-            @array[0][0] = 1f;
-            @array[1] = new float[5];
-            @array[1][1] = 1f;
-            @array[2] = new float[5];
-            @array[2][2] = 1f;
-            @array[3] = new float[5];
-            @array[3][3] = 0.9f;
-            @array[4] = new float[5];
-            @array[4][4] = 1f;
-            var colorMatrix = new ColorMatrix(@array);
+            float[][] rows = new float[5][];
+            rows[0] = new float[5];
+            rows[0][0] = 1f;
+            rows[1] = new float[5];
+            rows[1][1] = 1f;
+            rows[2] = new float[5];
+            rows[2][2] = 1f;
+            rows[3] = new float[5];
+            rows[3][3] = 0.9f;
+            rows[4] = new float[5];
+            rows[4][4] = 1f;
+            var colorMatrix = new ColorMatrix(rows);
             imgAttributes.SetColorMatrix(colorMatrix);
             this.KeyPreview = true;
         }
@@ -172,65 +172,65 @@ namespace Take_Covers {
         /// backmost.
         /// </summary>
         protected static void RestoreControls(BinaryReader reader, string output, FlicklessPanel panel) {
-            int NUM = reader.ReadInt32();
-            if (NUM < 0) {
-                panel.LoadImage(reader, output, NUM);
-                NUM = reader.ReadInt32();
+            int count = reader.ReadInt32();
+            if (count < 0) {
+                panel.LoadImage(reader, output, count);
+                count = reader.ReadInt32();
             }
-            string t;
-            for (int i = 0; i < NUM; i++) {
-                t = reader.ReadString();
-                if (t == "TKLine") {
+            string type;
+            for (int i = 0; i < count; i++) {
+                type = reader.ReadString();
+                if (type == "TKLine") {
                     TKLine line = new TKLine();
                     line.Parent = panel;
                     line.Restore(reader);
                     panel.layers.Add(line);
-                } else if (t == "TKLabel") {
+                } else if (type == "TKLabel") {
                     TKLabel label = new TKLabel();
                     label.Parent = panel;
                     label.Restore(reader);
                     panel.layers.Add(label);
-                } else if (t == "TKVertUpLabel") {
+                } else if (type == "TKVertUpLabel") {
                     TKVertUpLabel label = new TKVertUpLabel();
                     label.Parent = panel;
                     label.Restore(reader);
                     panel.layers.Add(label);
-                } else if (t == "TKVertDownLabel") {
+                } else if (type == "TKVertDownLabel") {
                     TKVertDownLabel label = new TKVertDownLabel();
                     label.Parent = panel;
                     label.Restore(reader);
                     panel.layers.Add(label);
-                } else if (t == "TKDownLabel") {
+                } else if (type == "TKDownLabel") {
                     TKDownLabel label = new TKDownLabel();
                     label.Parent = panel;
                     label.Restore(reader);
                     panel.layers.Add(label);
-                } else if (t == "TKPictureBox") {
+                } else if (type == "TKPictureBox") {
                     TKPictureBox pictureBox = new TKPictureBox();
                     pictureBox.Parent = panel;
                     // Pictures are read with Restore2, not Restore.
                     pictureBox.Restore2(reader);
                     panel.layers.Add(pictureBox);
-                } else if (t == "TKAudioList") {
-                    TKAudioList pictureBox = new TKAudioList();
-                    pictureBox.Parent = panel;
-                    pictureBox.Restore(reader);
-                    panel.layers.Add(pictureBox);
-                } else if (t == "TKFileList") {
-                    TKFileList pictureBox = new TKFileList();
-                    pictureBox.Parent = panel;
-                    pictureBox.Restore(reader);
-                    panel.layers.Add(pictureBox);
-                } else if (t == "TKRectangle") {
+                } else if (type == "TKAudioList") {
+                    TKAudioList audioList = new TKAudioList();
+                    audioList.Parent = panel;
+                    audioList.Restore(reader);
+                    panel.layers.Add(audioList);
+                } else if (type == "TKFileList") {
+                    TKFileList fileList = new TKFileList();
+                    fileList.Parent = panel;
+                    fileList.Restore(reader);
+                    panel.layers.Add(fileList);
+                } else if (type == "TKRectangle") {
                     TKRectangle rect = new TKRectangle();
                     rect.Parent = panel;
                     rect.Restore(reader);
                     panel.layers.Add(rect);
-                } else if (t == "TKEllipse") {
-                    TKEllipse rect = new TKEllipse();
-                    rect.Parent = panel;
-                    rect.Restore(reader);
-                    panel.layers.Add(rect);
+                } else if (type == "TKEllipse") {
+                    TKEllipse ellipse = new TKEllipse();
+                    ellipse.Parent = panel;
+                    ellipse.Restore(reader);
+                    panel.layers.Add(ellipse);
                 }
             }
         }
@@ -363,14 +363,14 @@ namespace Take_Covers {
                 aPanel.layers.Add(pic);
                 aPanel.Save(aPanel.layers[aPanel.layers.Count - 1], Share.ActionEnum.Created, aPanel.layers.Count - 1);
             } else if (control is TKAudioList) {
-                var pic = new TKAudioList();
-                pic.CopyFrom(control as TKAudioList);
-                aPanel.layers.Add(pic);
+                var list = new TKAudioList();
+                list.CopyFrom(control as TKAudioList);
+                aPanel.layers.Add(list);
                 aPanel.Save(aPanel.layers[aPanel.layers.Count - 1], Share.ActionEnum.Created, aPanel.layers.Count - 1);
             } else if (control is TKFileList) {
-                var pic = new TKFileList();
-                pic.CopyFrom(control as TKFileList);
-                aPanel.layers.Add(pic);
+                var list = new TKFileList();
+                list.CopyFrom(control as TKFileList);
+                aPanel.layers.Add(list);
                 aPanel.Save(aPanel.layers[aPanel.layers.Count - 1], Share.ActionEnum.Created, aPanel.layers.Count - 1);
             } else if (control is TKLine) {
                 var line = new TKLine();
@@ -383,9 +383,9 @@ namespace Take_Covers {
                 aPanel.layers.Add(r);
                 aPanel.Save(aPanel.layers[aPanel.layers.Count - 1], Share.ActionEnum.Created, aPanel.layers.Count - 1);
             } else if (control is TKEllipse) {
-                var r = new TKEllipse();
-                r.CopyFrom(control as TKEllipse);
-                aPanel.layers.Add(r);
+                var ellipse = new TKEllipse();
+                ellipse.CopyFrom(control as TKEllipse);
+                aPanel.layers.Add(ellipse);
                 aPanel.Save(aPanel.layers[aPanel.layers.Count - 1], Share.ActionEnum.Created, aPanel.layers.Count - 1);
             }
             // The pasted layer becomes both the drag target and the selection.

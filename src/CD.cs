@@ -909,9 +909,9 @@ namespace Take_Covers
             }
             else
             {
-                float centerseg = DiscOuter / 2;
-                tmpX = (e.X - DiscX - centerseg) * 116 / DiscOuter;
-                tmpY = (e.Y - DiscY - centerseg) * 116 / DiscOuter;
+                float radius = DiscOuter / 2;
+                tmpX = (e.X - DiscX - radius) * 116 / DiscOuter;
+                tmpY = (e.Y - DiscY - radius) * 116 / DiscOuter;
             }
             // A zero part size, before the first paint, divides to infinity; the readout is left
             // unchanged then.
@@ -1035,48 +1035,48 @@ namespace Take_Covers
                 // default elsewhere; in create mode without a selection the cross cursor stays.
                 if (p.highlight)
                 {
-                    bool fl = false;
+                    bool overHandle = false;
                     if (p.tokenRD.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeNWSE;
-                        fl = true;
+                        overHandle = true;
                     }
                     else if (p.tokenR.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeWE;
-                        fl = true;
+                        overHandle = true;
                     }
                     else if (p.tokenRU.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeNESW;
-                        fl = true;
+                        overHandle = true;
                     }
                     else if (p.tokenU.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeNS;
-                        fl = true;
+                        overHandle = true;
                     }
                     else if (p.tokenD.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeNS;
-                        fl = true;
+                        overHandle = true;
                     }
                     else if (p.tokenLU.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeNWSE;
-                        fl = true;
+                        overHandle = true;
                     }
                     else if (p.tokenL.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeWE;
-                        fl = true;
+                        overHandle = true;
                     }
                     else if (p.tokenLD.Bounds.Contains(e.Location))
                     {
                         p.Cursor = Cursors.SizeNESW;
-                        fl = true;
+                        overHandle = true;
                     }
-                    if (!fl) p.Cursor = Cursors.Default;
+                    if (!overHandle) p.Cursor = Cursors.Default;
                 }
                 else if (parent.NowCreate == Share.CreateEnum.None)
                 {
@@ -1183,17 +1183,16 @@ namespace Take_Covers
                         tkPictureBox.Bounds = new Rectangle(p.controlX, p.controlY, p.controlW, p.controlH);
                     else
                     {
-                        // X holds the image height and Y the width; the longer side is set to 200
-                        // pixels and the other kept in proportion.
-                        float X = tkPictureBox.Image.Height;
-                        float Y = tkPictureBox.Image.Width;
-                        if (X > Y)
+                        // The longer side is set to 200 pixels and the other kept in proportion.
+                        float height = tkPictureBox.Image.Height;
+                        float width = tkPictureBox.Image.Width;
+                        if (height > width)
                         {
-                            tkPictureBox.Bounds = new Rectangle(e.X, e.Y, (int)(200 * Y / X), 200);
+                            tkPictureBox.Bounds = new Rectangle(e.X, e.Y, (int)(200 * width / height), 200);
                         }
                         else
                         {
-                            tkPictureBox.Bounds = new Rectangle(e.X, e.Y, 200, (int)(200 * X / Y));
+                            tkPictureBox.Bounds = new Rectangle(e.X, e.Y, 200, (int)(200 * height / width));
                         }
                     }
                     tkPictureBox.SaveValues(BGW, BGH, BGX, BGY);

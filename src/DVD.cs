@@ -172,7 +172,7 @@ namespace Take_Covers
                 }
                 // This is the top-left of the 44-unit hole inside the 116-unit disc: 10 + 58 - 22
                 // = 36 on each axis. Integer division is exact here.
-                PointF o = new PointF(xPos + 116 / 2 - 44 / 2, yPos + 116 / 2 - 44 / 2);
+                PointF hole = new PointF(xPos + 116 / 2 - 44 / 2, yPos + 116 / 2 - 44 / 2);
                 // The mask is everything outside the disc circle plus the centre hole. It is built
                 // before the layers are drawn and filled after them, so artwork shows only on the
                 // printable ring.
@@ -182,7 +182,7 @@ namespace Take_Covers
                 dInner.AddEllipse(xPos, yPos, 116, 116);
                 region.Union(dOuter);
                 region.Xor(dInner);
-                dInner2.AddEllipse(o.X, o.Y, 44, 44);
+                dInner2.AddEllipse(hole.X, hole.Y, 44, 44);
                 region.Union(dInner2);
                 if (panelDisc.image != null)
                 {
@@ -213,7 +213,7 @@ namespace Take_Covers
                 for (int i = 0, c = 0; i < 360; i += 4, c += 8)
                 {
                     e.Graphics.DrawArc(PrintDiscPen, xPos, yPos, 116, 116, i, 3);
-                    e.Graphics.DrawArc(PrintDiscPen, o.X, o.Y, 44, 44, c, 6);
+                    e.Graphics.DrawArc(PrintDiscPen, hole.X, hole.Y, 44, 44, c, 6);
                 }
                 // SmoothingMode is reset so later drawing on the same Graphics is not left
                 // anti-aliased.
@@ -888,12 +888,12 @@ namespace Take_Covers
                 }
                 if (drag)
                 {
-                    Point _cl = new Point(e.X - mx, e.Y - my);
+                    Point location = new Point(e.X - mx, e.Y - my);
                     // A click with no movement does not record an undo step or move the layer.
                     if (e.X != mx1 || e.Y != my1)
                     {
                         panel.Save(panel.layers[panel.DragI], Share.ActionEnum.Modified, panel.DragI); //Original state
-                        panel.layers[panel.DragI].NewLocation(_cl, BGX, BGY, BGW, BGH);
+                        panel.layers[panel.DragI].NewLocation(location, BGX, BGY, BGW, BGH);
                     }
                     drag = false;
                     ShowHightlight(panel, -1);

@@ -28,7 +28,7 @@ namespace Take_Covers
 
         // Background width and height for calculating the relative size
         float w, h;
-        bool change, change2;
+        bool change, clamped;
 
         private IContainer components = null;
         private TabControl tabControl1;
@@ -123,7 +123,7 @@ namespace Take_Covers
         public void Init(ref TKAudioList audio, ComboBox.ObjectCollection collection,
 			Form parent, float w, float h)
         {
-            change2 = false;
+            clamped = false;
 
             this.audio = audio;
             // A write that changes a box in the blank row fires textBox_TextChanged, which enables
@@ -173,47 +173,47 @@ namespace Take_Covers
             decimal iheight = (decimal)(audio.OriginalH * h);
 
             // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum, so
-            // the stored values are clamped first. change2 then makes OK write the clamped values
+            // the stored values are clamped first. clamped then makes OK write the clamped values
             // back even if nothing else was edited.
             if (left < LeftUpDown.Minimum)	// if the value exceeds the permissible range,
             {								// it is assigned boundary value
                 left = LeftUpDown.Minimum;
-                change2 = true;
+                clamped = true;
             }
             else if (left > LeftUpDown.Maximum)
             {
                 left = LeftUpDown.Maximum;
-                change2 = true;
+                clamped = true;
             }
             if (top < TopUpDown.Minimum)
             {
                 top = TopUpDown.Minimum;
-                change2 = true;
+                clamped = true;
             }
             else if (top > TopUpDown.Maximum)
             {
                 top = TopUpDown.Maximum;
-                change2 = true;
+                clamped = true;
             }
             if (iwidth < WidthUpDown.Minimum)
             {
                 iwidth = WidthUpDown.Minimum;
-                change2 = true;
+                clamped = true;
             }
             else if (iwidth > WidthUpDown.Maximum)
             {
                 iwidth = WidthUpDown.Maximum;
-                change2 = true;
+                clamped = true;
             }
             if (iheight < HeightUpDown.Minimum)
             {
                 iheight = HeightUpDown.Minimum;
-                change2 = true;
+                clamped = true;
             }
             else if (iheight > HeightUpDown.Maximum)
             {
                 iheight = HeightUpDown.Maximum;
-                change2 = true;
+                clamped = true;
             }
 
             LeftUpDown.Value = left;
@@ -361,7 +361,7 @@ namespace Take_Covers
         /// </summary>
         void OK_Click(object sender, EventArgs e)
         {
-            if (change || change2)
+            if (change || clamped)
             {
                 (parent as MDIParent).SaveModify(audio);
                 // SaveModify above runs while audio still holds the previous values; Clear then

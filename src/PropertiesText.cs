@@ -47,9 +47,9 @@ namespace Take_Covers {
 		private float w, h;
 		private TKAbstractLabel label;
 		/// <summary>
-		/// change tracks user edits; change2 records that Init had to clamp geometry.
+		/// change tracks user edits; clamped records that Init had to clamp geometry.
 		/// </summary>
-		private bool change, change2;
+		private bool change, clamped;
 
 		protected override void Dispose(bool disposing) {
 			if (disposing && (components != null))
@@ -642,7 +642,7 @@ namespace Take_Covers {
 		/// </summary>
 		public void Init(ref TKAbstractLabel label, ComboBox.ObjectCollection collection,
 			Form parent, float w, float h) {
-			this.change2 = false;
+			this.clamped = false;
 			this.parent = parent;
 			this.label = label;
 			if (label.Font.Bold)
@@ -676,39 +676,39 @@ namespace Take_Covers {
 			decimal width = (decimal) (label.OriginalW * w);
 			decimal height = (decimal) (label.OriginalH * h);
 			// Clamp before assigning, because NumericUpDown.Value throws outside Minimum..Maximum.
-			// change2 then makes OK write back the clamped geometry even if the user edits
+			// clamped then makes OK write back the clamped geometry even if the user edits
 			// nothing.
 			if (left < LeftUpDown.Minimum) {
 				left = LeftUpDown.Minimum;
-				change2 = true;
+				clamped = true;
 			}
 			else if (left > LeftUpDown.Maximum) {
 				left = LeftUpDown.Maximum;
-				change2 = true;
+				clamped = true;
 			}
 			if (top < TopUpDown.Minimum) {
 				top = TopUpDown.Minimum;
-				change2 = true;
+				clamped = true;
 			}
 			else if (top > TopUpDown.Maximum) {
 				top = TopUpDown.Maximum;
-				change2 = true;
+				clamped = true;
 			}
 			if (width < WidthUpDown.Minimum) {
 				width = WidthUpDown.Minimum;
-				change2 = true;
+				clamped = true;
 			}
 			else if (width > WidthUpDown.Maximum) {
 				width = WidthUpDown.Maximum;
-				change2 = true;
+				clamped = true;
 			}
 			if (height < HeightUpDown.Minimum) {
 				height = HeightUpDown.Minimum;
-				change2 = true;
+				clamped = true;
 			}
 			else if (height > HeightUpDown.Maximum) {
 				height = HeightUpDown.Maximum;
-				change2 = true;
+				clamped = true;
 			}
 			LeftUpDown.Value = left;
 			TopUpDown.Value = top;
@@ -723,7 +723,7 @@ namespace Take_Covers {
 		}
 
 		private void OK_Click(object sender, EventArgs e) {
-			if (change || change2) {
+			if (change || clamped) {
 				(parent as MDIParent).SaveModify(label);
 				// Any text other than "Standard" maps to Full.
 				if (StyleCombo.Text == "Standard")

@@ -152,11 +152,11 @@ namespace Take_Covers
             newSize *= 0.94f;
             tempFont = new Font(Font.FontFamily, newSize, Font.Style);
 
-            float hi = Width / grfx.MeasureString(this._text, tempFont).Width;
+            float widthRatio = Width / grfx.MeasureString(this._text, tempFont).Width;
             tempFont.Dispose();
             // Shrinks further only when the text at that size is wider than the box; the size is
             // never enlarged to fit the width.
-            if (hi < 1) newSize *= hi;
+            if (widthRatio < 1) newSize *= widthRatio;
 
             return new Font(Font.FontFamily, newSize, Font.Style);
         }

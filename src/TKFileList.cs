@@ -97,33 +97,33 @@ namespace Take_Covers
             }
             return temp;
         }
-        public virtual void CopyFrom(TKFileList audio)
+        public virtual void CopyFrom(TKFileList list)
         {
             // Clearing first keeps the copied rows from being appended after existing ones.
             Clear();
-            Font = audio.Font;
-            OriginalX = audio.OriginalX;
-            OriginalY = audio.OriginalY;
-            OriginalW = audio.OriginalW;
-            OriginalH = audio.OriginalH;
-            BGW = audio.BGW;
-            BGH = audio.BGH;
+            Font = list.Font;
+            OriginalX = list.OriginalX;
+            OriginalY = list.OriginalY;
+            OriginalW = list.OriginalW;
+            OriginalH = list.OriginalH;
+            BGW = list.BGW;
+            BGH = list.BGH;
             // New brushes rather than shared ones, so changing a colour on one element does not
             // recolour the other.
-            foreBrush = new SolidBrush(audio.foreBrush.Color);
-            backBrush = new SolidBrush(audio.backBrush.Color);
+            foreBrush = new SolidBrush(list.foreBrush.Color);
+            backBrush = new SolidBrush(list.backBrush.Color);
 
-            dx1 = audio.dx1;
-            dx2 = audio.dx2;
-            dx3 = audio.dx3;
-            dx4 = audio.dx4;
-            dx4fake = audio.dx4fake;
-            TokenStyle = audio.TokenStyle;
-            Token = audio.Token;
-            TokenAfter = audio.TokenAfter;
-            for (i = 0; i < audio.count; i++)
+            dx1 = list.dx1;
+            dx2 = list.dx2;
+            dx3 = list.dx3;
+            dx4 = list.dx4;
+            dx4fake = list.dx4fake;
+            TokenStyle = list.TokenStyle;
+            Token = list.Token;
+            TokenAfter = list.TokenAfter;
+            for (i = 0; i < list.count; i++)
             {
-                Add(audio.name[i], audio.type[i], audio.size[i]);
+                Add(list.name[i], list.type[i], list.size[i]);
             }
         }
 
