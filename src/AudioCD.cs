@@ -16,7 +16,7 @@ namespace Take_Covers {
     public class AudioCD : Form {
         protected InterpolationMode imode;
         private bool _modify;
-        public bool p1, p2, p3, p4;
+        public bool frontPrinted, bookletPrinted, backPrinted, discPrinted;
         public GraphicsPath path;
         public int pictureNumber;
         private int i;

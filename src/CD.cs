@@ -45,7 +45,7 @@ namespace Take_Covers
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            p1 = p2 = p3 = p4 = false;
+            frontPrinted = bookletPrinted = backPrinted = discPrinted = false;
             panelFront.Visible = true;
             ActivePanel = PanelEnum.Front;
             panelBooklet.Visible = panelBack.Visible = panelDisc.Visible = false;
@@ -69,9 +69,9 @@ namespace Take_Covers
 
             RectangleF prevRegion;
 
-            // p1 to p4 record which parts are already printed, so repeated calls for later pages
-            // resume with the parts still left.
-            if (Share.CDFront && !p1)
+            // The Printed flags record which parts are already printed, so repeated calls for
+            // later pages resume with the parts still left.
+            if (Share.CDFront && !frontPrinted)
             {
                 prevRegion = new RectangleF(FrontX, FrontY, FrontWidth, FrontHeight);
 
@@ -111,10 +111,10 @@ namespace Take_Covers
                 if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, 121, 121);
                 if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, 121, 121);
                 y += 141;
-                p1 = true;
+                frontPrinted = true;
                 count++;
             }
-            if (Share.CDBooklet && !p2)
+            if (Share.CDBooklet && !bookletPrinted)
             {
                 prevRegion = new RectangleF(BookletX, BookletY, BookletWidth, BookletHeight);
 
@@ -147,10 +147,10 @@ namespace Take_Covers
                 if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, 121, 121);
                 if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, 121, 121);
                 y += 141;
-                p2 = true;
+                bookletPrinted = true;
                 count++;
             }
-            if (Share.CDBack && !p3)
+            if (Share.CDBack && !backPrinted)
             {
                 // The back inlay is wider than the square parts, so it only joins a page holding
                 // at most one earlier part; with two already drawn the page ends and the flags
@@ -193,14 +193,14 @@ namespace Take_Covers
                     if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, 150, 117);
                     if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, 150, 117);
                     y += 137;
-                    p3 = true;
+                    backPrinted = true;
                     count++;
                 }
             }
-            if (Share.CDDisc && !p4)
+            if (Share.CDDisc && !discPrinted)
             {
-                // Same page limit as the back inlay; returning here leaves p4 unset so the disc
-                // prints on the next page.
+                // Same page limit as the back inlay; returning here leaves discPrinted unset so the
+                // disc prints on the next page.
                 if (count > 1)
                 {
                     e.HasMorePages = true;
@@ -259,7 +259,7 @@ namespace Take_Covers
                 }
                 e.Graphics.SmoothingMode = SmoothingMode.Default;
                 y += 136;
-                p4 = true;
+                discPrinted = true;
                 count++;
             }
         }

@@ -36,7 +36,7 @@ namespace Take_Covers
         public DVD()
         {
             InitializeComponent();
-            p1 = p2 = p3 = false;
+            frontPrinted = bookletPrinted = discPrinted = false;
             panelFront.Visible = true;
             ActivePanel = PanelEnum.Front;
             panelBooklet.Visible = panelDisc.Visible = false;
@@ -49,8 +49,8 @@ namespace Take_Covers
         }
 
         /// <summary>
-        /// Prints one cover part per page. p1, p2 and p3 mark the parts already printed, and count
-        /// is the number printed on this page. When a later part is enabled and something is
+        /// Prints one cover part per page. frontPrinted, bookletPrinted and discPrinted mark the
+        /// parts already printed, and count is the number printed on this page. When a later part is enabled and something is
         /// already on the page, the method sets HasMorePages and returns. The next call skips the
         /// finished parts through their flags.
         /// </summary>
@@ -64,7 +64,7 @@ namespace Take_Covers
             int count = 0;
             RectangleF visibleClipBounds;
             /*FRONT*/
-            if (Share.DVDFront && !p1)
+            if (Share.DVDFront && !frontPrinted)
             {
                 // This is the on-screen cover rectangle, and layers are tested against it. Layer
                 // bounds are panel pixels, so the test has to use the screen rectangle and not the
@@ -112,10 +112,10 @@ namespace Take_Covers
                 // This advances past the front plus a 20-unit gap (185 + 20). It has no effect on
                 // the booklet, because the booklet only prints on a page where count is 0.
                 yPos += 205;
-                p1 = true; count++;
+                frontPrinted = true; count++;
             }
             /*BOOKLET*/
-            if (Share.DVDBooklet && !p2)
+            if (Share.DVDBooklet && !bookletPrinted)
             {
                 // The booklet never shares a page with the front. With both enabled, the first
                 // call prints the front and asks for another page, and the second call prints the
@@ -158,10 +158,10 @@ namespace Take_Covers
                 if (Share.borders)
                     e.Graphics.DrawRectangle(PrintPen, xPos, yPos, 120, 180);
                 yPos += 200;
-                p2 = true; count++;
+                bookletPrinted = true; count++;
             }
             /*DISC*/
-            if (Share.DVDDisc && !p3)
+            if (Share.DVDDisc && !discPrinted)
             {
                 // The disc also gets a page of its own. It only prints when nothing else was
                 // printed on this call.
@@ -219,7 +219,7 @@ namespace Take_Covers
                 // anti-aliased.
                 e.Graphics.SmoothingMode = SmoothingMode.Default;
                 yPos += 136;
-                p3 = true;
+                discPrinted = true;
                 count++;
             }
         }

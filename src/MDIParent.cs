@@ -306,7 +306,7 @@ namespace Take_Covers {
         /// <summary>Every chosen part prints again in each job, the preview's too.</summary>
         private void doc_BeginPrint(object sender, PrintEventArgs e) {
             var cover = Cover;
-            cover.p1 = cover.p2 = cover.p3 = cover.p4 = false;
+            cover.frontPrinted = cover.bookletPrinted = cover.backPrinted = cover.discPrinted = false;
         }
         /// <summary>
         /// The covers' Print methods draw in millimetres and set HasMorePages themselves. Mono's

@@ -230,7 +230,7 @@ namespace Take_Covers
             else
                 radioButton2.Checked = true;
 
-            Separator.Text = audio.Token2;
+            Separator.Text = audio.Separator;
             SymbolAfter.Text = audio.TokenAfter;
             OwnSymbol.Text = audio.Token;
             ArtistCheck.Checked = !audio.WithoutArtist;
@@ -407,7 +407,7 @@ namespace Take_Covers
                     audio.Token = OwnSymbol.Text;
                 }
                 
-                audio.Token2 = Separator.Text;
+                audio.Separator = Separator.Text;
                 audio.TokenAfter = SymbolAfter.Text;
                 audio.WithoutArtist = !ArtistCheck.Checked;
 

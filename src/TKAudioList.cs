@@ -32,7 +32,7 @@ namespace Take_Covers {
         public float maxNum, maxTit, maxTim;
         public string TokenAfter = ")";
         string _Token = "";
-        string _Token2 = "—";
+        string _Separator = "—";
 
         public TKAudioList(){
             timFormat.Alignment = numFormat.Alignment = StringAlignment.Far;
@@ -69,7 +69,7 @@ namespace Take_Covers {
             tmp.TokenStyle = TokenStyle;
             tmp.Token = Token;
             tmp.TokenAfter = TokenAfter;
-            tmp.Token2 = Token2;
+            tmp.Separator = Separator;
             tmp.WithoutArtist = WithoutArtist;
             // Loop uses this instance's shared counter field i. Add on tmp touches only tmp, so
             // the counter is not disturbed.
@@ -103,7 +103,7 @@ namespace Take_Covers {
             TokenStyle = audio.TokenStyle;
             Token = audio.Token;
             TokenAfter = audio.TokenAfter;
-            Token2 = audio.Token2;
+            Separator = audio.Separator;
             WithoutArtist = audio.WithoutArtist;
             i = 0;
             while(i < audio.count){
@@ -121,7 +121,7 @@ namespace Take_Covers {
             bw.Write((int)TokenStyle);
             bw.Write(Token);
             bw.Write(TokenAfter);
-            bw.Write(Token2);
+            bw.Write(Separator);
             bw.Write(dx1);
             bw.Write(dx2);
             bw.Write(dx3);
@@ -146,7 +146,7 @@ namespace Take_Covers {
             if(i == 1) TokenStyle = NumEnum.Own;
             Token = br.ReadString();
             TokenAfter = br.ReadString();
-            Token2 = br.ReadString();
+            Separator = br.ReadString();
             dx1 = br.ReadString();
             dx2 = br.ReadString();
             dx3 = br.ReadString();
@@ -198,7 +198,7 @@ namespace Take_Covers {
                             g.DrawString(title[i], myFont, foreBrush, new RectangleF(this.x = this.x + maxNum2, this.y, maxTit, myFont.GetHeight(g) * 1.2f), titFormat);
                         }
                         else{
-                            g.DrawString(artist[i] + dx2 + Token2 +dx3 + title[i], myFont, foreBrush, new RectangleF(this.x = this.x + maxNum2, this.y, maxTit, myFont.GetHeight(g) * 1.2f), titFormat);
+                            g.DrawString(artist[i] + dx2 + Separator +dx3 + title[i], myFont, foreBrush, new RectangleF(this.x = this.x + maxNum2, this.y, maxTit, myFont.GetHeight(g) * 1.2f), titFormat);
                         }
                         // The time column starts where the widest title-plus-gap ends, pulled back
                         // by a tenth of the widest time. Its width reaches the element's right
@@ -243,7 +243,7 @@ namespace Take_Covers {
                         g.DrawString(title[i], Font, foreBrush, new RectangleF(x = x + maxNum2, y, maxTit, Font.GetHeight(g) * 1.2f), titFormat);
                     }
                     else{
-                        g.DrawString(artist[i] + dx2 + Token2 +dx3 + title[i], Font, foreBrush, new RectangleF(x = x + maxNum2, y, maxTit, Font.GetHeight(g) * 1.2f), titFormat);
+                        g.DrawString(artist[i] + dx2 + Separator +dx3 + title[i], Font, foreBrush, new RectangleF(x = x + maxNum2, y, maxTit, Font.GetHeight(g) * 1.2f), titFormat);
                     }
                     // Same layout as Print: the time box starts after the widest title-plus-gap
                     // and stretches to Right, so right-aligned times share one edge.
@@ -289,9 +289,9 @@ namespace Take_Covers {
                 while(i < count){
                     // Measured in title-artist order while drawing uses artist-title; the same
                     // pieces give close but not always equal widths.
-                    if(g.MeasureString(title[i] + dx2 + Token2 + dx3 + artist[i] + dx4fake, Font).Width > maxTit2){
-                        maxTit2 = g.MeasureString(title[i] + dx2 + Token2 + dx3 + artist[i] + dx4fake, Font).Width;
-                        maxTit = g.MeasureString(title[i] + dx2 + Token2 + dx3 + artist[i], Font).Width;
+                    if(g.MeasureString(title[i] + dx2 + Separator + dx3 + artist[i] + dx4fake, Font).Width > maxTit2){
+                        maxTit2 = g.MeasureString(title[i] + dx2 + Separator + dx3 + artist[i] + dx4fake, Font).Width;
+                        maxTit = g.MeasureString(title[i] + dx2 + Separator + dx3 + artist[i], Font).Width;
                     }
                     if(g.MeasureString(time[i], Font).Width > maxTim2) maxTim2 = g.MeasureString(time[i], Font).Width;
                     i++;
@@ -348,7 +348,7 @@ namespace Take_Covers {
                         }
                         i++;
                     }
-                    maxNumFormat = NumFormat + artist[max2] + dx2 + Token2 + dx3 + title[max2] + dx4fake + "mm:mm";
+                    maxNumFormat = NumFormat + artist[max2] + dx2 + Separator + dx3 + title[max2] + dx4fake + "mm:mm";
                 }
                 // Font size fitted to height: a size-1 measure of the widest row times 1.2 per
                 // row, the row step of Draw and Print, so Height 180, line height 1.5 and 10 rows
@@ -435,12 +435,12 @@ namespace Take_Covers {
                 }
             }
         }
-        public string Token2{
+        public string Separator{
             get{
-                return _Token2;
+                return _Separator;
             }
             set{
-                _Token2 = value;
+                _Separator = value;
                 if(Parent != null){
                     Parent.Invalidate(Bounds);
                 }

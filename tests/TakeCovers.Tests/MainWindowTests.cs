@@ -190,7 +190,7 @@ namespace TakeCovers.Tests {
                 ((Button)f.Controls.Find("OK", true)[0]).PerformClick();
             });
             mdi.All();
-            Assert.Equal("/", list.Token2);
+            Assert.Equal("/", list.Separator);
             Assert.Equal(new[] { "One", "", "Three" }, list.title);
             Assert.Equal(new[] { "03:00", "00:00", "05:00" }, list.time);
             mdi.Dispose();
