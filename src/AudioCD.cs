@@ -446,19 +446,19 @@ namespace Take_Covers {
                 if (style == 1)
                     fs |= FontStyle.Bold;
                 else if (style == -1)
-                    fs -= 1;
+                    fs -= FontStyle.Bold;
                 else if (style == 2)
                     fs |= FontStyle.Italic;
                 else if (style == -2)
-                    fs -= 2;
+                    fs -= FontStyle.Italic;
                 else if (style == 4)
                     fs |= FontStyle.Underline;
                 else if (style == -4)
-                    fs -= 4;
+                    fs -= FontStyle.Underline;
                 else if (style == 8)
                     fs |= FontStyle.Strikeout;
                 else if (style == -8)
-                    fs -= 8;
+                    fs -= FontStyle.Strikeout;
                 // The new font is always 10 points, whatever size the old font had. The
                 // constructor can throw, for example when the family lacks the style, so the undo
                 // entry is saved only after it succeeds.

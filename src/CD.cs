@@ -82,9 +82,9 @@ namespace Take_Covers
                     // final look.
                     imode = e.Graphics.InterpolationMode;
                     e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    e.Graphics.DrawImage(panelFront.image, 20, y, 121, 121);
+                    e.Graphics.DrawImage(panelFront.image, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
                     e.Graphics.InterpolationMode = imode;
-                    e.Graphics.DrawImage(panelFront.image, new Rectangle(20, y, 121, 121), 0, 0, panelFront.image.Width, panelFront.image.Height, GraphicsUnit.Pixel, imgAttributes);
+                    e.Graphics.DrawImage(panelFront.image, new Rectangle(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight), 0, 0, panelFront.image.Width, panelFront.image.Height, GraphicsUnit.Pixel, imgAttributes);
                 }
 
                 for (int i = 0; i < panelFront.layers.Count; i++)
@@ -93,7 +93,7 @@ namespace Take_Covers
                     // before the first paint, lets every layer print.
                     if (prevRegion.IntersectsWith(panelFront.layers[i].Bounds) || prevRegion.IsEmpty)
                     {
-                        panelFront.layers[i].Print(e.Graphics, 20, y, 121, 121);
+                        panelFront.layers[i].Print(e.Graphics, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
                     }
                 }
 
@@ -103,13 +103,13 @@ namespace Take_Covers
                 // Everything from 15 units above this part down is painted white except the part's
                 // own box, hiding layer spill-over into the gap and onto the next part.
                 dOuter.AddRectangle(new RectangleF(0, y - 15, 500, 500));
-                dInner.AddRectangle(new RectangleF(20, y, 121, 121));
+                dInner.AddRectangle(new RectangleF(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight));
                 region.Union(dOuter);
                 region.Xor(dInner);
                 e.Graphics.FillRegion(Brushes.White, region);
-                if (Share.anchors) QuickPrint.DrawAnchors(20, y, 121, 121, e.Graphics);
-                if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, 121, 121);
-                if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, 121, 121);
+                if (Share.anchors) QuickPrint.DrawAnchors(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight, e.Graphics);
+                if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
+                if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
                 y += 141;
                 frontPrinted = true;
                 count++;
@@ -122,16 +122,16 @@ namespace Take_Covers
                 {
                     imode = e.Graphics.InterpolationMode;
                     e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    e.Graphics.DrawImage(panelBooklet.image, 20, y, 121, 121);
+                    e.Graphics.DrawImage(panelBooklet.image, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
                     e.Graphics.InterpolationMode = imode;
-                    e.Graphics.DrawImage(panelBooklet.image, new Rectangle(20, y, 121, 121), 0, 0, panelBooklet.image.Width, panelBooklet.image.Height, GraphicsUnit.Pixel, imgAttributes);
+                    e.Graphics.DrawImage(panelBooklet.image, new Rectangle(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight), 0, 0, panelBooklet.image.Width, panelBooklet.image.Height, GraphicsUnit.Pixel, imgAttributes);
                 }
 
                 for (int i = 0; i < panelBooklet.layers.Count; i++)
                 {
                     if (prevRegion.IntersectsWith(panelBooklet.layers[i].Bounds) || prevRegion.IsEmpty)
                     {
-                        panelBooklet.layers[i].Print(e.Graphics, 20, y, 121, 121);
+                        panelBooklet.layers[i].Print(e.Graphics, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
                     }
                 }
 
@@ -139,13 +139,13 @@ namespace Take_Covers
                 dOuter.Reset();
                 dInner.Reset();
                 dOuter.AddRectangle(new RectangleF(0, y - 15, 500, 500));
-                dInner.AddRectangle(new RectangleF(20, y, 121, 121));
+                dInner.AddRectangle(new RectangleF(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight));
                 region.Union(dOuter);
                 region.Xor(dInner);
                 e.Graphics.FillRegion(Brushes.White, region);
-                if (Share.anchors) QuickPrint.DrawAnchors(20, y, 121, 121, e.Graphics);
-                if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, 121, 121);
-                if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, 121, 121);
+                if (Share.anchors) QuickPrint.DrawAnchors(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight, e.Graphics);
+                if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
+                if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
                 y += 141;
                 bookletPrinted = true;
                 count++;
@@ -167,9 +167,9 @@ namespace Take_Covers
                     {
                         imode = e.Graphics.InterpolationMode;
                         e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                        e.Graphics.DrawImage(panelBack.image, 20, y, 150, 117);
+                        e.Graphics.DrawImage(panelBack.image, 20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight);
                         e.Graphics.InterpolationMode = imode;
-                        e.Graphics.DrawImage(panelBack.image, new Rectangle(20, y, 150, 117), 0, 0,
+                        e.Graphics.DrawImage(panelBack.image, new Rectangle(20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight), 0, 0,
                             panelBack.image.Width, panelBack.image.Height, GraphicsUnit.Pixel, imgAttributes);
                     }
 
@@ -177,7 +177,7 @@ namespace Take_Covers
                     {
                         if (prevRegion.IntersectsWith(panelBack.layers[i].Bounds) || prevRegion.IsEmpty)
                         {
-                            panelBack.layers[i].Print(e.Graphics, 20, y, 150, 117);
+                            panelBack.layers[i].Print(e.Graphics, 20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight);
                         }
                     }
 
@@ -185,13 +185,13 @@ namespace Take_Covers
                     dOuter.Reset();
                     dInner.Reset();
                     dOuter.AddRectangle(new RectangleF(0, y - 15, 500, 500));
-                    dInner.AddRectangle(new RectangleF(20, y, 150, 117));
+                    dInner.AddRectangle(new RectangleF(20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight));
                     region.Union(dOuter);
                     region.Xor(dInner);
                     e.Graphics.FillRegion(Brushes.White, region);
-                    if (Share.anchors) QuickPrint.DrawAnchors(20, y, 150, 117, e.Graphics);
-                    if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, 150, 117);
-                    if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, 150, 117);
+                    if (Share.anchors) QuickPrint.DrawAnchors(20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight, e.Graphics);
+                    if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight);
+                    if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight);
                     y += 137;
                     backPrinted = true;
                     count++;
@@ -218,19 +218,19 @@ namespace Take_Covers
                 dOuter.AddRectangle(new RectangleF(0, y - 15, 500, 500));
                 // Outer area minus the disc circle, plus the centre hole, gives the region that is
                 // blanked after the layers, so artwork shows only on the printed ring.
-                dInner.AddEllipse(20, y, 116, 116);
+                dInner.AddEllipse(20, y, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter);
                 region.Union(dOuter);
                 region.Xor(dInner);
-                dInner2.AddEllipse(InnerP.X, InnerP.Y, 44, 44);
+                dInner2.AddEllipse(InnerP.X, InnerP.Y, Sizes.OriginalDiscCenter, Sizes.OriginalDiscCenter);
                 region.Union(dInner2);
 
                 if (panelDisc.image != null)
                 {
                     imode = e.Graphics.InterpolationMode;
                     e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    e.Graphics.DrawImage(panelDisc.image, 20, y, 116, 116);
+                    e.Graphics.DrawImage(panelDisc.image, 20, y, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter);
                     e.Graphics.InterpolationMode = imode;
-                    e.Graphics.DrawImage(panelDisc.image, new Rectangle(20, y, 116, 116), 0, 0,
+                    e.Graphics.DrawImage(panelDisc.image, new Rectangle(20, y, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter), 0, 0,
                         panelDisc.image.Width, panelDisc.image.Height, GraphicsUnit.Pixel, imgAttributes);
                 }
 
@@ -238,7 +238,7 @@ namespace Take_Covers
                 // white region trims them to the ring.
                 for (int i = 0; i < panelDisc.layers.Count; i++)
                 {
-                    panelDisc.layers[i].Print(e.Graphics, 20, y, 116, 116);
+                    panelDisc.layers[i].Print(e.Graphics, 20, y, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter);
                 }
 
                 e.Graphics.FillRegion (Brushes.White, region);
@@ -252,8 +252,8 @@ namespace Take_Covers
                 // degrees every 8 on the hole, both ending at 360.
                 while (j < 360)
                 {
-                    e.Graphics.DrawArc(PrintDiscPen, 20, y, 116, 116, j, 3);
-                    e.Graphics.DrawArc(PrintDiscPen, InnerP.X, InnerP.Y, 44, 44, q, 6);
+                    e.Graphics.DrawArc(PrintDiscPen, 20, y, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter, j, 3);
+                    e.Graphics.DrawArc(PrintDiscPen, InnerP.X, InnerP.Y, Sizes.OriginalDiscCenter, Sizes.OriginalDiscCenter, q, 6);
                     j += 4;
                     q += 8;
                 }
@@ -688,16 +688,16 @@ namespace Take_Covers
             if (panelBack.Width > panelBack.Height)
             {
                 BackHeight = panelBack.Height * 0.9f;
-                BackWidth = BackHeight * 150 / 117;
+                BackWidth = BackHeight * Sizes.OriginalBackWidth / Sizes.OriginalBackHeight;
             }
             else
             {
                 BackWidth = panelBack.Width * 0.9f;
-                BackHeight = BackWidth * 117 / 150;
+                BackHeight = BackWidth * Sizes.OriginalBackHeight / Sizes.OriginalBackWidth;
             }
             // The two fold lines lie 137/150 of the width apart, centred, matching the 137-unit
             // centre of the 150-unit print box.
-            BackCenterWidth = BackWidth * 137 / 150;
+            BackCenterWidth = BackWidth * Sizes.OriginalBackCenterWidth / Sizes.OriginalBackWidth;
             BackX = (panelBack.Width - BackWidth) * 0.5f;
             BackY = (panelBack.Height - BackHeight) * 0.5f;
 
@@ -737,7 +737,7 @@ namespace Take_Covers
             else DiscOuter = panelDisc.Width * 0.9f;
             // Hole diameter keeps the 44:116 print ratio; a 306.9-pixel disc gives a hole of about
             // 116.4 pixels.
-            DiscCenter = DiscOuter * 44 / 116;
+            DiscCenter = DiscOuter * Sizes.OriginalDiscCenter / Sizes.OriginalDiscOuter;
             
             DiscX = (panelDisc.Width - DiscOuter) * 0.5f;
             DiscY = (panelDisc.Height - DiscOuter) * 0.5f;
@@ -894,24 +894,24 @@ namespace Take_Covers
             float tmpX, tmpY;
             if (ActivePanel == PanelEnum.Front)
             {
-                tmpX = (e.X - FrontX) * 121 / FrontWidth;
-                tmpY = (e.Y - FrontY) * 121 / FrontHeight;
+                tmpX = (e.X - FrontX) * Sizes.OriginalFrontWidth / FrontWidth;
+                tmpY = (e.Y - FrontY) * Sizes.OriginalFrontHeight / FrontHeight;
             }
             else if (ActivePanel == PanelEnum.Booklet)
             {
-                tmpX = (e.X - BookletX) * 121 / BookletWidth;
-                tmpY = (e.Y - BookletY) * 121 / BookletHeight;
+                tmpX = (e.X - BookletX) * Sizes.OriginalFrontWidth / BookletWidth;
+                tmpY = (e.Y - BookletY) * Sizes.OriginalFrontHeight / BookletHeight;
             }
             else if (ActivePanel == PanelEnum.Back)
             {
-                tmpX = (e.X - BackX) * 150 / BackWidth;
-                tmpY = (e.Y - BackY) * 117 / BackHeight;
+                tmpX = (e.X - BackX) * Sizes.OriginalBackWidth / BackWidth;
+                tmpY = (e.Y - BackY) * Sizes.OriginalBackHeight / BackHeight;
             }
             else
             {
                 float radius = DiscOuter / 2;
-                tmpX = (e.X - DiscX - radius) * 116 / DiscOuter;
-                tmpY = (e.Y - DiscY - radius) * 116 / DiscOuter;
+                tmpX = (e.X - DiscX - radius) * Sizes.OriginalDiscOuter / DiscOuter;
+                tmpY = (e.Y - DiscY - radius) * Sizes.OriginalDiscOuter / DiscOuter;
             }
             // A zero part size, before the first paint, divides to infinity; the readout is left
             // unchanged then.

@@ -78,10 +78,10 @@ namespace Take_Covers
                     // imgAttributes over the same rectangle.
                     imode = e.Graphics.InterpolationMode;
                     e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    e.Graphics.DrawImage(panelFront.image, xPos, yPos, 275, 185);
+                    e.Graphics.DrawImage(panelFront.image, xPos, yPos, Sizes.DVDWidth, Sizes.DVDHeight);
                     e.Graphics.InterpolationMode = imode;
                     e.Graphics.DrawImage(panelFront.image,
-                     new Rectangle(xPos, yPos, 275, 185),
+                     new Rectangle(xPos, yPos, Sizes.DVDWidth, Sizes.DVDHeight),
                      0, 0, panelFront.image.Width, panelFront.image.Height,
                      GraphicsUnit.Pixel,
                      imgAttributes);
@@ -89,7 +89,7 @@ namespace Take_Covers
                 for (int i = 0; i < panelFront.layers.Count; i++)
                     if (visibleClipBounds.IntersectsWith(panelFront.layers[i].Bounds) ||
                      visibleClipBounds.IsEmpty)
-                        panelFront.layers[i].Print(e.Graphics, xPos, yPos, 275, 185);
+                        panelFront.layers[i].Print(e.Graphics, xPos, yPos, Sizes.DVDWidth, Sizes.DVDHeight);
                 // Layers may spill past the cover edge, so everything in a 500 x 500 block around
                 // the part, except the part itself, is painted white after the layers. This trims
                 // the overflow to the cut line. The block starts 15 above the part so that spill
@@ -97,18 +97,18 @@ namespace Take_Covers
                 region.MakeEmpty();
                 dOuter.Reset(); dInner.Reset();
                 dOuter.AddRectangle(new RectangleF(0, yPos - 15, 500, 500));
-                dInner.AddRectangle(new RectangleF(xPos, yPos, 275, 185));
+                dInner.AddRectangle(new RectangleF(xPos, yPos, Sizes.DVDWidth, Sizes.DVDHeight));
                 region.Union(dOuter);
                 region.Xor(dInner);
                 e.Graphics.FillRegion(Brushes.White, region);
                 // Anchors and borders are drawn after the white mask so the mask does not erase
                 // them.
                 if (Share.anchors)
-                    QuickPrint.DrawAnchors(xPos, yPos, 275, 185, e.Graphics);
+                    QuickPrint.DrawAnchors(xPos, yPos, Sizes.DVDWidth, Sizes.DVDHeight, e.Graphics);
                 if (Share.IsPreview)
-                    e.Graphics.DrawRectangle(PrintDiscPen, xPos,yPos,275,185);//Cover borders
+                    e.Graphics.DrawRectangle(PrintDiscPen, xPos, yPos, Sizes.DVDWidth, Sizes.DVDHeight);//Cover borders
                 if (Share.borders)
-                    e.Graphics.DrawRectangle(PrintPen, xPos, yPos, 275, 185);
+                    e.Graphics.DrawRectangle(PrintPen, xPos, yPos, Sizes.DVDWidth, Sizes.DVDHeight);
                 // This advances past the front plus a 20-unit gap (185 + 20). It has no effect on
                 // the booklet, because the booklet only prints on a page where count is 0.
                 yPos += 205;
@@ -132,10 +132,10 @@ namespace Take_Covers
                 {
                     imode = e.Graphics.InterpolationMode;
                     e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    e.Graphics.DrawImage(panelBooklet.image, xPos, yPos, 120, 180);
+                    e.Graphics.DrawImage(panelBooklet.image, xPos, yPos, Sizes.DVDBookletWidth, Sizes.DVDBookletHeight);
                     e.Graphics.InterpolationMode = imode;
                     e.Graphics.DrawImage(panelBooklet.image,
-                     new Rectangle(xPos, yPos, 120, 180),
+                     new Rectangle(xPos, yPos, Sizes.DVDBookletWidth, Sizes.DVDBookletHeight),
                      0, 0, panelBooklet.image.Width, panelBooklet.image.Height,
                      GraphicsUnit.Pixel,
                      imgAttributes);
@@ -143,20 +143,20 @@ namespace Take_Covers
                 for (int i = 0; i < panelBooklet.layers.Count; i++)
                     if (visibleClipBounds.IntersectsWith(panelBooklet.layers[i].Bounds) ||
                      visibleClipBounds.IsEmpty)
-                        panelBooklet.layers[i].Print(e.Graphics, xPos, yPos, 120, 180);
+                        panelBooklet.layers[i].Print(e.Graphics, xPos, yPos, Sizes.DVDBookletWidth, Sizes.DVDBookletHeight);
                 region.MakeEmpty();
                 dOuter.Reset(); dInner.Reset();
                 dOuter.AddRectangle(new RectangleF(0, yPos - 15, 500, 500));
-                dInner.AddRectangle(new RectangleF(xPos, yPos, 120, 180));
+                dInner.AddRectangle(new RectangleF(xPos, yPos, Sizes.DVDBookletWidth, Sizes.DVDBookletHeight));
                 region.Union(dOuter);
                 region.Xor(dInner);
                 e.Graphics.FillRegion(Brushes.White, region);
                 if (Share.anchors)
-                    QuickPrint.DrawAnchors(xPos, yPos, 120, 180, e.Graphics);
+                    QuickPrint.DrawAnchors(xPos, yPos, Sizes.DVDBookletWidth, Sizes.DVDBookletHeight, e.Graphics);
                 if (Share.IsPreview)
-                    e.Graphics.DrawRectangle(PrintDiscPen, xPos, yPos, 120, 180);
+                    e.Graphics.DrawRectangle(PrintDiscPen, xPos, yPos, Sizes.DVDBookletWidth, Sizes.DVDBookletHeight);
                 if (Share.borders)
-                    e.Graphics.DrawRectangle(PrintPen, xPos, yPos, 120, 180);
+                    e.Graphics.DrawRectangle(PrintPen, xPos, yPos, Sizes.DVDBookletWidth, Sizes.DVDBookletHeight);
                 yPos += 200;
                 bookletPrinted = true; count++;
             }
@@ -172,26 +172,26 @@ namespace Take_Covers
                 }
                 // This is the top-left of the 44-unit hole inside the 116-unit disc: 10 + 58 - 22
                 // = 36 on each axis. Integer division is exact here.
-                PointF hole = new PointF(xPos + 116 / 2 - 44 / 2, yPos + 116 / 2 - 44 / 2);
+                PointF hole = new PointF(xPos + Sizes.OriginalDiscOuter / 2 - Sizes.OriginalDiscCenter / 2, yPos + Sizes.OriginalDiscOuter / 2 - Sizes.OriginalDiscCenter / 2);
                 // The mask is everything outside the disc circle plus the centre hole. It is built
                 // before the layers are drawn and filled after them, so artwork shows only on the
                 // printable ring.
                 region.MakeEmpty();
                 dOuter.Reset(); dInner.Reset(); dInner2.Reset();
                 dOuter.AddRectangle(new RectangleF(0, yPos - 15, 500, 500));
-                dInner.AddEllipse(xPos, yPos, 116, 116);
+                dInner.AddEllipse(xPos, yPos, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter);
                 region.Union(dOuter);
                 region.Xor(dInner);
-                dInner2.AddEllipse(hole.X, hole.Y, 44, 44);
+                dInner2.AddEllipse(hole.X, hole.Y, Sizes.OriginalDiscCenter, Sizes.OriginalDiscCenter);
                 region.Union(dInner2);
                 if (panelDisc.image != null)
                 {
                     imode = e.Graphics.InterpolationMode;
                     e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    e.Graphics.DrawImage(panelDisc.image, xPos, yPos, 116, 116);
+                    e.Graphics.DrawImage(panelDisc.image, xPos, yPos, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter);
                     e.Graphics.InterpolationMode = imode;
                     e.Graphics.DrawImage(panelDisc.image,
-                     new Rectangle(xPos, yPos, 116, 116),
+                     new Rectangle(xPos, yPos, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter),
                      0, 0, panelDisc.image.Width, panelDisc.image.Height,
                      GraphicsUnit.Pixel,
                      imgAttributes);
@@ -200,10 +200,10 @@ namespace Take_Covers
                 // circular mask trims whatever falls outside.
                 int j;
                 for (j = 0; j < panelDisc.layers.Count; j++)
-                    panelDisc.layers[j].Print(e.Graphics, xPos, yPos, 116, 116);
+                    panelDisc.layers[j].Print(e.Graphics, xPos, yPos, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter);
                 e.Graphics.FillRegion(Brushes.White, region);
                 // A small cross of 4 units each way marks the disc centre for cutting.
-                PointF centr = new PointF(xPos + 116 / 2, yPos + 116 / 2);
+                PointF centr = new PointF(xPos + Sizes.OriginalDiscOuter / 2, yPos + Sizes.OriginalDiscOuter / 2);
                 e.Graphics.DrawLine(PrintPen, centr.X - 4, centr.Y, centr.X + 4, centr.Y);
                 e.Graphics.DrawLine(PrintPen, centr.X, centr.Y-4, centr.X, centr.Y + 4);
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -212,8 +212,8 @@ namespace Take_Covers
                 // degrees, which makes 45 dashes, so c advances twice as fast as i.
                 for (int i = 0, c = 0; i < 360; i += 4, c += 8)
                 {
-                    e.Graphics.DrawArc(PrintDiscPen, xPos, yPos, 116, 116, i, 3);
-                    e.Graphics.DrawArc(PrintDiscPen, hole.X, hole.Y, 44, 44, c, 6);
+                    e.Graphics.DrawArc(PrintDiscPen, xPos, yPos, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter, i, 3);
+                    e.Graphics.DrawArc(PrintDiscPen, hole.X, hole.Y, Sizes.OriginalDiscCenter, Sizes.OriginalDiscCenter, c, 6);
                 }
                 // SmoothingMode is reset so later drawing on the same Graphics is not left
                 // anti-aliased.
@@ -451,16 +451,16 @@ namespace Take_Covers
             if (panelFront.Width > panelFront.Height)
             {
                 FrontHeight = panelFront.Height * 0.9f;
-                FrontWidth = FrontHeight * 275 / 185;
+                FrontWidth = FrontHeight * Sizes.DVDWidth / Sizes.DVDHeight;
             }
             else
             {
                 FrontWidth = panelFront.Width * 0.9f;
-                FrontHeight = FrontWidth * 185 / 275;
+                FrontHeight = FrontWidth * Sizes.DVDHeight / Sizes.DVDWidth;
             }
             // This is the spine width, 12 of the 275 units. For a front 275 pixels wide it is 12
             // pixels, and the two lines below are drawn 6 pixels either side of the panel centre.
-            DVDCenterW = FrontWidth * 12 / 275;
+            DVDCenterW = FrontWidth * Sizes.DVDCenterWidth / Sizes.DVDWidth;
             // The cover is centred only after the size is final, because the FrontX and FrontY
             // setters use FrontWidth and FrontHeight.
             FrontX = (panelFront.Width - FrontWidth) * 0.5f;
@@ -501,12 +501,12 @@ namespace Take_Covers
             if (panelBooklet.Width > panelBooklet.Height)
             {
                 BookletHeight = panelBooklet.Height * 0.9f;
-                BookletWidth = BookletHeight * 120 / 180;
+                BookletWidth = BookletHeight * Sizes.DVDBookletWidth / Sizes.DVDBookletHeight;
             }
             else
             {
                 BookletWidth = panelBooklet.Width * 0.9f;
-                BookletHeight = BookletWidth * 180 / 120;
+                BookletHeight = BookletWidth * Sizes.DVDBookletHeight / Sizes.DVDBookletWidth;
             }
             BookletX = (panelBooklet.Width - BookletWidth) * 0.5f;
             BookletY = (panelBooklet.Height - BookletHeight) * 0.5f;
@@ -539,7 +539,7 @@ namespace Take_Covers
                 DiscOuter = panelDisc.Height * 0.9f;
             else
                 DiscOuter = panelDisc.Width * 0.9f;
-            DiscCenter = DiscOuter * 44 / 116;
+            DiscCenter = DiscOuter * Sizes.OriginalDiscCenter / Sizes.OriginalDiscOuter;
             DiscX = (panelDisc.Width - DiscOuter) * 0.5f;
             DiscY = (panelDisc.Height - DiscOuter) * 0.5f;
             // The first region is the ring between the disc and the hole, filled with BackBrush as
@@ -668,19 +668,19 @@ namespace Take_Covers
             float x, y;
             if (ActivePanel == PanelEnum.Front)
             {
-                x = (e.X - FrontX) * 275f / FrontWidth;
-                y = (e.Y - FrontY) * 185f / FrontHeight;
+                x = (e.X - FrontX) * Sizes.DVDWidth / FrontWidth;
+                y = (e.Y - FrontY) * Sizes.DVDHeight / FrontHeight;
             }
             else if (ActivePanel == PanelEnum.Booklet)
             {
-                x = (e.X - BookletX) * 120f / BookletWidth;
-                y = (e.Y - BookletY) * 180f / BookletHeight;
+                x = (e.X - BookletX) * Sizes.DVDBookletWidth / BookletWidth;
+                y = (e.Y - BookletY) * Sizes.DVDBookletHeight / BookletHeight;
             }
             else
             {
                 float radius = DiscOuter * 0.5f;
-                x = (e.X - DiscX - radius) * 116f / DiscOuter;
-                y = (e.Y - DiscY - radius) * 116f / DiscOuter;
+                x = (e.X - DiscX - radius) * Sizes.OriginalDiscOuter / DiscOuter;
+                y = (e.Y - DiscY - radius) * Sizes.OriginalDiscOuter / DiscOuter;
             }
             if (!Single.IsInfinity(x) && !Single.IsInfinity(y))
                 MousePoint.Text = Math.Round(x, 2) + " / " + Math.Round(y, 2);

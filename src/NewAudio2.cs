@@ -361,7 +361,7 @@ namespace Take_Covers
         private void AlbumBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter in any of these boxes commits the dialog as OK does.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 this.OK_Click(sender, new EventArgs());
             }
