@@ -147,10 +147,10 @@ namespace Take_Covers {
 			f = new Font(Font.FontFamily, ratio, Font.Style);
 			// The text's line height at that size is checked against the box width. The font
 			// shrinks only when the text is too thick, never grows to fill the width.
-			float ratio_for_width_of_lable = Width / grfx.MeasureString(Text, f).Height;
+			float widthRatio = Width / grfx.MeasureString(Text, f).Height;
 			f.Dispose();
-			if (ratio_for_width_of_lable < 1) {
-				ratio *= ratio_for_width_of_lable;
+			if (widthRatio < 1) {
+				ratio *= widthRatio;
 			}
 			return new Font(this.Font.FontFamily, ratio, this.Font.Style);
 		}
