@@ -50,9 +50,9 @@ namespace Take_Covers
 
         /// <summary>
         /// Prints one cover part per page. frontPrinted, bookletPrinted and discPrinted mark the
-        /// parts already printed, and count is the number printed on this page. When a later part is enabled and something is
-        /// already on the page, the method sets HasMorePages and returns. The next call skips the
-        /// finished parts through their flags.
+        /// parts already printed, and count is the number printed on this page. When a later part
+        /// is enabled and something is already on the page, the method sets HasMorePages and
+        /// returns. The next call skips the finished parts through their flags.
         /// </summary>
         public override void Print(PrintPageEventArgs e) //Actual printer
         {
