@@ -289,11 +289,18 @@ namespace Take_Covers {
         /// Runs a print or preview job. Mono gives a landscape job a turned printer page but the
         /// portrait PageBounds, and its preview a portrait page; it also tells CUPS "landscape",
         /// which turns every page after the first. So a landscape job runs as portrait on a paper
-        /// of the turned size, and the page setup is put back afterwards.
+        /// of the turned size, and the page setup is put back afterwards. With no printer the page
+        /// has no paper size, and the user is told so instead.
         /// </summary>
         private void Upright(Action job) {
             var page = doc.DefaultPageSettings;
-            PaperSize paper = page.PaperSize;
+            PaperSize paper;
+            try {
+                paper = page.PaperSize;
+            } catch (InvalidPrinterException ex) {
+                MessageBox.Show(ex.Message, "Warning");
+                return;
+            }
             bool landscape = page.Landscape;
             if (landscape) {
                 page.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);

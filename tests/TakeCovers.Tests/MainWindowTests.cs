@@ -342,6 +342,25 @@ namespace TakeCovers.Tests {
             mdi.Dispose();
         }
 
+        // With no valid printer, Print Preview says so instead of failing, and the cover stays
+        // open.
+        [Fact]
+        public void PreviewWithNoPrinterSaysSoAndKeepsTheCover() {
+            CD cd;
+            var mdi = Window(out cd);
+            mdi.doc.PrinterSettings.PrinterName = "";
+            string message = null;
+            using (Answer(f => f.GetType().Assembly == typeof(Form).Assembly, f => {
+                message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Close();
+            }))
+                Click(mdi, "fileMenu", "previewMenu");
+            // "No printers are installed." on a machine without any.
+            Assert.Equal(new InvalidPrinterException(mdi.doc.PrinterSettings).Message, message);
+            Assert.Same(cd, mdi.ActiveMdiChild);
+            mdi.Dispose();
+        }
+
         // A Full-style or vertical label printed first leaves the page in millimetres: the ivory
         // front rectangle printed after it still covers the front.
         [Fact]
