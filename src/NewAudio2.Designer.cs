@@ -351,6 +351,7 @@ namespace Take_Covers
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "New project";
+            this.Shown += new System.EventHandler(this.NewAudio2_Shown);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.panel1.ResumeLayout(false);

@@ -287,11 +287,10 @@ namespace Take_Covers {
             else{
                 i = 0;
                 while(i < count){
-                    // Measured in title-artist order while drawing uses artist-title; the same
-                    // pieces give close but not always equal widths.
-                    if(g.MeasureString(title[i] + dx2 + Separator + dx3 + artist[i] + dx4fake, Font).Width > maxTit2){
-                        maxTit2 = g.MeasureString(title[i] + dx2 + Separator + dx3 + artist[i] + dx4fake, Font).Width;
-                        maxTit = g.MeasureString(title[i] + dx2 + Separator + dx3 + artist[i], Font).Width;
+                    // Measured in the artist-title order that Draw and Print use.
+                    if(g.MeasureString(artist[i] + dx2 + Separator + dx3 + title[i] + dx4fake, Font).Width > maxTit2){
+                        maxTit2 = g.MeasureString(artist[i] + dx2 + Separator + dx3 + title[i] + dx4fake, Font).Width;
+                        maxTit = g.MeasureString(artist[i] + dx2 + Separator + dx3 + title[i], Font).Width;
                     }
                     if(g.MeasureString(time[i], Font).Width > maxTim2) maxTim2 = g.MeasureString(time[i], Font).Width;
                     i++;

@@ -47,6 +47,22 @@ namespace TakeCovers.Tests {
             Assert.Null(back.panelBack.image);
         }
 
+        // The widest row has no artist, so it is drawn as " — title": the title box MaxResize
+        // measures is as wide as that row, or its last word wraps out of the box.
+        [Fact]
+        public void TrackRowWithoutArtistFitsItsTitleBox() {
+            var list = new TKAudioList { Width = 300, Height = 60, count = 3 };
+            list.artist.AddRange(new[] { "Bo Dee", "", "Cy" });
+            list.title.AddRange(new[] { "Up", "Extraordinarily", "Go" });
+            list.time.AddRange(new[] { "01:00", "02:00", "03:00" });
+            using (var b = new Bitmap(300, 60))
+            using (var g = Graphics.FromImage(b)) {
+                list.Draw(g);
+                string row = list.dx2 + list.Separator + list.dx3 + list.title[1];
+                Assert.True(list.maxTit >= g.MeasureString(row, list.Font).Width);
+            }
+        }
+
         // Paste (Created), z-order (IndexChanged), text (Modified) and delete (Removed) mark the
         // cover changed, and Undo reverts them one by one, newest first.
         [Fact]

@@ -47,13 +47,16 @@ namespace TakeCovers.Tests {
             Assert.Empty(Layers(cover));
         }
 
+        // The audio dialog opens with the keyboard in the Album box.
         [Fact]
         public void AudioChoiceTakesAlbumArtistAndTracksFromTheAudioDialog() {
             var timer = new Timer { Interval = 100 };
+            string focused = null;
             timer.Tick += delegate {
                 Form dlg = Application.OpenForms.OfType<NewAudio2>().FirstOrDefault();
                 if (dlg == null) return;
                 timer.Stop();
+                focused = dlg.ActiveControl.Name;
                 Func<string, Control> find = n => dlg.Controls.Find(n, true)[0];
                 ((CheckBox)find("SingleArtist")).Checked = true;
                 find("AlbumBox").Text = "Blue Album";
@@ -65,6 +68,7 @@ namespace TakeCovers.Tests {
             timer.Start();
             AudioCD cover = main.NewFromTemplate(Choice("CDaudioClassicG.tct", false, Share.DataEnum.Audio));
             timer.Stop();
+            Assert.Equal("AlbumBox", focused);
             TKControl[] layers = Layers(cover);
             var texts = layers.OfType<TKAbstractLabel>().Select(l => l.Text).ToArray();
             Assert.Contains("Blue Album", texts);
