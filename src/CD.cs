@@ -142,7 +142,9 @@ namespace Take_Covers
                 dInner.AddRectangle(new RectangleF(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight));
                 region.Union(dOuter);
                 region.Xor(dInner);
-                e.Graphics.FillRegion(Brushes.White, region);
+                // This fill, the back's and the disc's each take a new brush: when one brush object
+                // filled a region last, libgdiplus paints its next fill in the colour drawn before.
+                using (Brush white = new SolidBrush(Color.White)) e.Graphics.FillRegion(white, region);
                 if (Share.anchors) QuickPrint.DrawAnchors(20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight, e.Graphics);
                 if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
                 if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, Sizes.OriginalFrontWidth, Sizes.OriginalFrontHeight);
@@ -188,7 +190,7 @@ namespace Take_Covers
                     dInner.AddRectangle(new RectangleF(20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight));
                     region.Union(dOuter);
                     region.Xor(dInner);
-                    e.Graphics.FillRegion(Brushes.White, region);
+                    using (Brush white = new SolidBrush(Color.White)) e.Graphics.FillRegion(white, region);
                     if (Share.anchors) QuickPrint.DrawAnchors(20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight, e.Graphics);
                     if (Share.IsPreview) e.Graphics.DrawRectangle(PrintDiscPen, 20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight);
                     if (Share.borders) e.Graphics.DrawRectangle(PrintPen, 20, y, Sizes.OriginalBackWidth, Sizes.OriginalBackHeight);
@@ -241,7 +243,7 @@ namespace Take_Covers
                     panelDisc.layers[i].Print(e.Graphics, 20, y, Sizes.OriginalDiscOuter, Sizes.OriginalDiscOuter);
                 }
 
-                e.Graphics.FillRegion (Brushes.White, region);
+                using (Brush white = new SolidBrush(Color.White)) e.Graphics.FillRegion(white, region);
                 PointF ct = new PointF(78, y + 58);
                 e.Graphics.DrawLine(PrintPen, ct.X - 4, ct.Y, ct.X + 4, ct.Y);
                 e.Graphics.DrawLine(PrintPen, ct.X, ct.Y - 4, ct.X, ct.Y + 4);

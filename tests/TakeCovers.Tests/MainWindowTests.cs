@@ -292,7 +292,8 @@ namespace TakeCovers.Tests {
         }
 
         // Every job prints the chosen parts again: the CD's four parts take two pages each time.
-        // The front prints with its background and its dark red text.
+        // The front prints with its background and its dark red text, and the page around the
+        // parts stays white.
         [Fact]
         public void EachPrintJobDrawsAllChosenParts() {
             CD cd;
@@ -310,6 +311,8 @@ namespace TakeCovers.Tests {
                         if (c.R > 100 && c.G < 60 && c.B < 60) text++;
                     }
                 Assert.True(text > 50);
+                // Right of the blank booklet (121 mm square at 20 mm, 158 mm) is outside every part.
+                Assert.Equal(Color.White.ToArgb(), pages[0].GetPixel(px(150), px(200)).ToArgb());
             }
             mdi.Dispose();
         }
